@@ -2,14 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonUtility;
-using CommonUtility.ComponentOperater;
-using CommonUtility.Exceptions;
-using CommonUtility.Log;
-using DrawUtility;
-using BarcodeUtility;
-using CommonUtility.Win32;
-using System.IO.Ports;
 using Microsoft.Win32;
 
 namespace QRGenerator
@@ -169,7 +161,7 @@ namespace QRGenerator
         /// </summary>
         /// <param name="value"></param>
         /// <param name="sender"></param>
-        private void ChangeSizeValue( Double value, CommonUtility.ComponentOperater.CustomComponent.RNumTextBox sender )
+        private void ChangeSizeValue( Double value, CustomComponent.RNumTextBox sender )
         {
             // A box whose Tag is null has no stored value in the other unit, so it is left as it
             // is.
@@ -446,17 +438,17 @@ namespace QRGenerator
                 subKey.SetValue("QRBGColor", ColorTranslator.ToWin32(this.picQRColorBG.BackColor), RegistryValueKind.DWord);            //QR背景色
                 subKey.SetValue("MakeColors", ColorTableByte, RegistryValueKind.Binary);                         //ビットマップ色
                 subKey.SetValue("QRDpi", this.txtQRDpi.DataValue.ToString("0.000"), RegistryValueKind.String);                                 //QRDPI
-                // Paths and sheet names are saved as ExpandString, so environment variables in
-                // them expand when read.
-                subKey.SetValue("QRInPath", this.txtQRReadFilePath.Text, RegistryValueKind.ExpandString);       //QR読込ファイル
-                subKey.SetValue("QRSheet", this.txtQRSheet.Text, RegistryValueKind.ExpandString);               //QRシート名
+                // Paths and sheet names are saved as plain strings: Mono's registry cannot read an
+                // empty ExpandString back.
+                subKey.SetValue("QRInPath", this.txtQRReadFilePath.Text, RegistryValueKind.String);       //QR読込ファイル
+                subKey.SetValue("QRSheet", this.txtQRSheet.Text, RegistryValueKind.String);               //QRシート名
                 subKey.SetValue("QRColumn", (Int32)this.txtQRColumn.DataValue, RegistryValueKind.DWord);        //QR列名
                 subKey.SetValue("QRColumnFileName", (Int32)this.txtQRColumnFileName.DataValue, RegistryValueKind.DWord);        //QRファイル名に使用する列名
                 // Booleans are saved as "True" or "False" strings, unlike JanFlat and
                 // JanUnderString, which use 1 and 0.
                 subKey.SetValue("QRIsAutoFileName", this.chkQRAutoFileName.Checked.ToString(), RegistryValueKind.String);        //QRファイル名自動生成
                 subKey.SetValue("QRStartRow", (Int32)this.txtQRStartRow.DataValue, RegistryValueKind.DWord);    //QR取込開始行
-                subKey.SetValue("QROutPath", this.txtQROutFolderPath.Text, RegistryValueKind.ExpandString);     //QR出力フォルダ
+                subKey.SetValue("QROutPath", this.txtQROutFolderPath.Text, RegistryValueKind.String);     //QR出力フォルダ
 
                 #endregion
 
@@ -496,8 +488,8 @@ namespace QRGenerator
                 subKey.SetValue("GS1BarColor", ColorTranslator.ToWin32(this.picGS1ColorBar.BackColor), RegistryValueKind.DWord);            //GS1コード色
                 subKey.SetValue("GS1BGColor", ColorTranslator.ToWin32(this.picGS1ColorBG.BackColor), RegistryValueKind.DWord);              //GS1背景色
                 subKey.SetValue("GS1Dpi", this.txtGS1Dpi.DataValue.ToString("0.000"), RegistryValueKind.String);                                     //GS1DPI
-                subKey.SetValue("GS1InPath", this.txtGS1ReadFilePath.Text, RegistryValueKind.ExpandString);       //GS1読込ファイル
-                subKey.SetValue("GS1Sheet", this.txtGS1Sheet.Text, RegistryValueKind.ExpandString);               //GS1シート名
+                subKey.SetValue("GS1InPath", this.txtGS1ReadFilePath.Text, RegistryValueKind.String);       //GS1読込ファイル
+                subKey.SetValue("GS1Sheet", this.txtGS1Sheet.Text, RegistryValueKind.String);               //GS1シート名
                 subKey.SetValue("GS1Column", (Int32)this.txtGS1Column.DataValue, RegistryValueKind.DWord);        //GS1列名
 
                 subKey.SetValue("Is2D", this.chk2D.Checked.ToString(), RegistryValueKind.String);                //2D使用
@@ -506,7 +498,7 @@ namespace QRGenerator
                 subKey.SetValue("GS1ColumnFileName", (Int32)this.txtGS1ColumnFileName.DataValue, RegistryValueKind.DWord);        //GS1ファイル名に使用する列名
                 subKey.SetValue("GS1IsAutoFileName", this.chkGS1AutoFileName.Checked.ToString(), RegistryValueKind.String);        //GS1ファイル名自動生成
                 subKey.SetValue("GS1StartRow", (Int32)this.txtGS1StartRow.DataValue, RegistryValueKind.DWord);    //GS1取込開始行
-                subKey.SetValue("GS1OutPath", this.txtGS1OutFolderPath.Text, RegistryValueKind.ExpandString);     //GS1出力フォルダ
+                subKey.SetValue("GS1OutPath", this.txtGS1OutFolderPath.Text, RegistryValueKind.String);     //GS1出力フォルダ
 
                 #endregion
 
@@ -537,13 +529,13 @@ namespace QRGenerator
                 subKey.SetValue("JanBarColor", ColorTranslator.ToWin32(this.picJanColorBar.BackColor), RegistryValueKind.DWord);            //JANコード色
                 subKey.SetValue("JanBGColor", ColorTranslator.ToWin32(this.picJanColorBG.BackColor), RegistryValueKind.DWord);              //JAN背景色
                 subKey.SetValue("JanDpi", this.txtJanDpi.DataValue.ToString("0.000"), RegistryValueKind.String);     //JANDpi
-                subKey.SetValue("JanInPath", this.txtJanReadFilePath.Text, RegistryValueKind.ExpandString);       //JAN読込ファイル
-                subKey.SetValue("JanSheet", this.txtJanSheet.Text, RegistryValueKind.ExpandString);               //JANシート名
+                subKey.SetValue("JanInPath", this.txtJanReadFilePath.Text, RegistryValueKind.String);       //JAN読込ファイル
+                subKey.SetValue("JanSheet", this.txtJanSheet.Text, RegistryValueKind.String);               //JANシート名
                 subKey.SetValue("JanColumn", (Int32)this.txtJanColumn.DataValue, RegistryValueKind.DWord);        //JAN列名
                 subKey.SetValue("JanColumnFileName", (Int32)this.txtJanColumnFileName.DataValue, RegistryValueKind.DWord);        //JANファイル名に使用する列名
                 subKey.SetValue("JanIsAutoFileName", this.chkJanAutoFileName.Checked.ToString(), RegistryValueKind.String);        //JANファイル名自動生成
                 subKey.SetValue("JanStartRow", (Int32)this.txtJanStartRow.DataValue, RegistryValueKind.DWord);    //JAN取込開始行
-                subKey.SetValue("JanOutPath", this.txtJanOutFolderPath.Text, RegistryValueKind.ExpandString);     //JAN出力フォルダ
+                subKey.SetValue("JanOutPath", this.txtJanOutFolderPath.Text, RegistryValueKind.String);     //JAN出力フォルダ
 
                 #endregion
             }

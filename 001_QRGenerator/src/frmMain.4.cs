@@ -537,8 +537,8 @@ namespace QRGenerator
             }
             CustomClass.RFileRead.EnumFileTypes selType = CustomClass.RFileRead.CheckExtension(txtReadFilePath.Text);
             // Only tab-separated text, CSV and Excel files are accepted.
-            if (selType != CustomClass.RFileRead.EnumFileTypes.Text_TAB &&
-                    selType != CustomClass.RFileRead.EnumFileTypes.Text_CSV &&
+            if (selType != CustomClass.RFileRead.EnumFileTypes.Text &&
+                    selType != CustomClass.RFileRead.EnumFileTypes.Csv &&
                     selType != CustomClass.RFileRead.EnumFileTypes.Excel)
             {
                 txtReadFilePath.Focus();

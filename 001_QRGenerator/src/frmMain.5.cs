@@ -6,12 +6,9 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using BarcodeDotImage.Properties;
 using CustomClass;
 using CustomComponent;
-using QRGenerator.unused;
 using DalraNor;
-using SakuraGUI;
 
 
 namespace QRGenerator {

@@ -64,10 +64,6 @@ namespace QRGenerator
 
         #region フィールド
         Worker worker;
-        /// <summary>
-        /// none marks the state where no tab is active. The other values match the three tab pages.
-        /// </summary>
-        enum EnumTab { none, QR, GS1, Jan }
         EnumTab activeTab;
         bool isCanecl;
         RNumTextBox actTxtQR;
@@ -448,22 +444,22 @@ namespace QRGenerator
         {
             // Each radio button carries its enum value as an int in Tag, so handlers can read the
             // choice without checking which button it is.
-            rdoQRFileTypeBmp.Tag = (int)EnumWriteFormat.bmp;
-            rdoQRFileTypeJpeg.Tag = (int)EnumWriteFormat.jpeg;
-            rdoQRFileTypePng.Tag = (int)EnumWriteFormat.png;
-            rdoQRFileTypeTiff.Tag = (int)EnumWriteFormat.tiff;
-            rdoQRFileTypeGif.Tag = (int)EnumWriteFormat.gif;
-            rdoQRFileTypeEps.Tag = (int)EnumWriteFormat.eps;
-            rdoQRColorBit1.Tag = (int)EnumColors.Colors2;
-            rdoQRColorBit4.Tag = (int)EnumColors.Colors16;
-            rdoQRColorBit8.Tag = (int)EnumColors.Colors256;
-            rdoQRColorBit24.Tag = (int)EnumColors.Colors_Millions;
-            rdoQRColorBit32.Tag = (int)EnumColors.Colors_16Millions;
+            rdoQRFileTypeBmp.Tag = (int)EnumFileType.Bmp;
+            rdoQRFileTypeJpeg.Tag = (int)EnumFileType.Jpeg;
+            rdoQRFileTypePng.Tag = (int)EnumFileType.Png;
+            rdoQRFileTypeTiff.Tag = (int)EnumFileType.Tiff;
+            rdoQRFileTypeGif.Tag = (int)EnumFileType.Gif;
+            rdoQRFileTypeEps.Tag = (int)EnumFileType.Eps;
+            rdoQRColorBit1.Tag = (int)EnumColorBit.ColorBit1;
+            rdoQRColorBit4.Tag = (int)EnumColorBit.ColorBit4;
+            rdoQRColorBit8.Tag = (int)EnumColorBit.ColorBit8;
+            rdoQRColorBit24.Tag = (int)EnumColorBit.ColorBit24;
+            rdoQRColorBit32.Tag = (int)EnumColorBit.ColorBit32;
             // The error correction level is kept the same way, as an int in Tag.
-            rdoLVL.Tag = (int)ErrorCorrection.L;
-            rdoLVM.Tag = (int)ErrorCorrection.M;
-            rdoLVQ.Tag = (int)ErrorCorrection.Q;
-            rdoLVH.Tag = (int)ErrorCorrection.H;
+            rdoLVL.Tag = (int)DalraNor.PrineRio.REnum.EnumLevel.L;
+            rdoLVM.Tag = (int)DalraNor.PrineRio.REnum.EnumLevel.M;
+            rdoLVQ.Tag = (int)DalraNor.PrineRio.REnum.EnumLevel.Q;
+            rdoLVH.Tag = (int)DalraNor.PrineRio.REnum.EnumLevel.H;
 
             // Index 0 is the first entry in each list.
             cmbVer.SelectedIndex = 0;
@@ -474,21 +470,21 @@ namespace QRGenerator
         /// </summary>
         void InitGS1DataBarSetting()
         {
-            rdoGS1FileTypeBmp.Tag = (int)EnumWriteFormat.bmp;
-            rdoGS1FileTypeJpeg.Tag = (int)EnumWriteFormat.jpeg;
-            rdoGS1FileTypePng.Tag = (int)EnumWriteFormat.png;
-            rdoGS1FileTypeTiff.Tag = (int)EnumWriteFormat.tiff;
-            rdoGS1FileTypeGif.Tag = (int)EnumWriteFormat.gif;
-            rdoGS1FileTypeEps.Tag = (int)EnumWriteFormat.eps;
-            rdoGS1ColorBit1.Tag = (int)EnumColors.Colors2;
-            rdoGS1ColorBit4.Tag = (int)EnumColors.Colors16;
-            rdoGS1ColorBit8.Tag = (int)EnumColors.Colors256;
-            rdoGS1ColorBit24.Tag = (int)EnumColors.Colors_Millions;
-            rdoGS1ColorBit32.Tag = (int)EnumColors.Colors_16Millions;
+            rdoGS1FileTypeBmp.Tag = (int)EnumFileType.Bmp;
+            rdoGS1FileTypeJpeg.Tag = (int)EnumFileType.Jpeg;
+            rdoGS1FileTypePng.Tag = (int)EnumFileType.Png;
+            rdoGS1FileTypeTiff.Tag = (int)EnumFileType.Tiff;
+            rdoGS1FileTypeGif.Tag = (int)EnumFileType.Gif;
+            rdoGS1FileTypeEps.Tag = (int)EnumFileType.Eps;
+            rdoGS1ColorBit1.Tag = (int)EnumColorBit.ColorBit1;
+            rdoGS1ColorBit4.Tag = (int)EnumColorBit.ColorBit4;
+            rdoGS1ColorBit8.Tag = (int)EnumColorBit.ColorBit8;
+            rdoGS1ColorBit24.Tag = (int)EnumColorBit.ColorBit24;
+            rdoGS1ColorBit32.Tag = (int)EnumColorBit.ColorBit32;
 
-            // The DataBar list order must match EnumGS1DataBarType, because the enum value is used
+            // The DataBar list order must match EnumGS1DataBar, because the enum value is used
             // as the index.
-            cmbGS1DataBar.SelectedIndex = (int)EnumGS1DataBarType.UpceUpca_2D;
+            cmbGS1DataBar.SelectedIndex = (int)EnumGS1DataBar.Omnidirectional;
             // These two QR combos are set again here to the same index 0 as in InitQRSetting.
             cmbVer.SelectedIndex = 0;
             cmbMode.SelectedIndex = 0;
@@ -498,17 +494,17 @@ namespace QRGenerator
         /// </summary>
         void InitJanSetting()
         {
-            rdoJanFileTypeBmp.Tag = (int)EnumWriteFormat.bmp;
-            rdoJanFileTypeJpeg.Tag = (int)EnumWriteFormat.jpeg;
-            rdoJanFileTypePng.Tag = (int)EnumWriteFormat.png;
-            rdoJanFileTypeTiff.Tag = (int)EnumWriteFormat.tiff;
-            rdoJanFileTypeGif.Tag = (int)EnumWriteFormat.gif;
-            rdoJanFileTypeEps.Tag = (int)EnumWriteFormat.eps;
-            rdoJanColorBit1.Tag = (int)EnumColors.Colors2;
-            rdoJanColorBit4.Tag = (int)EnumColors.Colors16;
-            rdoJanColorBit8.Tag = (int)EnumColors.Colors256;
-            rdoJanColorBit24.Tag = (int)EnumColors.Colors_Millions;
-            rdoJanColorBit32.Tag = (int)EnumColors.Colors_16Millions;
+            rdoJanFileTypeBmp.Tag = (int)EnumFileType.Bmp;
+            rdoJanFileTypeJpeg.Tag = (int)EnumFileType.Jpeg;
+            rdoJanFileTypePng.Tag = (int)EnumFileType.Png;
+            rdoJanFileTypeTiff.Tag = (int)EnumFileType.Tiff;
+            rdoJanFileTypeGif.Tag = (int)EnumFileType.Gif;
+            rdoJanFileTypeEps.Tag = (int)EnumFileType.Eps;
+            rdoJanColorBit1.Tag = (int)EnumColorBit.ColorBit1;
+            rdoJanColorBit4.Tag = (int)EnumColorBit.ColorBit4;
+            rdoJanColorBit8.Tag = (int)EnumColorBit.ColorBit8;
+            rdoJanColorBit24.Tag = (int)EnumColorBit.ColorBit24;
+            rdoJanColorBit32.Tag = (int)EnumColorBit.ColorBit32;
 
             // The check digit option starts on its first entry.
             cmbCheckDigit.SelectedIndex = 0;

@@ -298,7 +298,7 @@ namespace CustomClass.Excel
                 // failure.
                 object[] param = new object[2];            // 引数用意
                 // Addの引数によって別処理（引数はオプションのため）
-                if (flg == EnumSheetsAdd.Before)
+                if (flg == EnumSheetsAdd.xlBefore)
                 {
                     param[0] = ws.Object;
                     param[1] = Type.Missing;
@@ -330,7 +330,7 @@ namespace CustomClass.Excel
             {
                 object[] param = new object[2];            // 引数用意
                 // Copyの引数によって別処理（引数はオプションのため）
-                if (flg == EnumSheetsAdd.Before)
+                if (flg == EnumSheetsAdd.xlBefore)
                 {
                     param[0] = ws.Object;
                     param[1] = Type.Missing;
@@ -360,7 +360,7 @@ namespace CustomClass.Excel
             {
                 object[] param = new object[2];            // 引数用意
                 // Moveの引数によって別処理（引数はオプションのため）
-                if (flg == EnumSheetsAdd.Before)
+                if (flg == EnumSheetsAdd.xlBefore)
                 {
                     param[0] = ws.Object;
                     param[1] = Type.Missing;

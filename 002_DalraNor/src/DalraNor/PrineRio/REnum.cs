@@ -112,6 +112,71 @@ namespace DalraNor.PrineRio
 			Off = RQRCode.RQR_CHAR_EX_OFF,
 			On = RQRCode.RQR_CHAR_EX_ON
 		}
+			/// <summary>
+		/// Check digit kinds of each barcode; the values are the library's SBAR_CD_* codes.
+		/// </summary>
+		public enum EnumCheckDigitJAN
+		{
+			GENERAL = RPrineRio.SBAR_CD_MOD10
+		}
+		public enum EnumCheckDigitUPC
+		{
+			GENERAL = RPrineRio.SBAR_CD_MOD10_RUNES,
+			OFFICIAUL = RPrineRio.SBAR_CD_MOD11
+		}
+		public enum EnumCheckDigitNW7
+		{
+			GENERAL = RPrineRio.SBAR_CD_NONE,
+			CODE_CHECK_A = RPrineRio.SBAR_CD_MOD16,
+			CODE_CHECK_B = RPrineRio.SBAR_CD_7CHECK_DR,
+			CODE_CHECK_C = RPrineRio.SBAR_CD_7CHECK_DSR,
+			CODE_CHECK_D = RPrineRio.SBAR_CD_9CHECK_DR,
+			CODE_CHECK_E = RPrineRio.SBAR_CD_9CHECK_DSR
+		}
+		public enum EnumCheckDigitITF
+		{
+			GENERAL = RPrineRio.SBAR_CD_NONE,
+			USER = RPrineRio.SBAR_CD_MOD10
+		}
+		public enum EnumCheckDigitCode39
+		{
+			GENERAL = RPrineRio.SBAR_CD_NONE,
+			CODE_CHECK_D = RPrineRio.SBAR_CD_MOD43,
+			CODE_CHECK_C = RPrineRio.SBAR_CD_ASCII
+		}
+		/// <summary>
+		/// Check digit choices as list indexes of the host's control.
+		/// </summary>
+		public enum EnumCheckDigitControl
+		{
+			GENERAL = 0,
+			UPC = 1,
+			OFFICIAL = 2,
+			CHECK_A = 1, CHECK_B, CHECK_C, CHECK_D, CHECK_E,
+			USER = 1
+		}
+		/// <summary>
+		/// Medical GS1-128 versions, as the GS1-128 option values.
+		/// </summary>
+		public enum EnumMedical128Ops
+		{
+			VER2 = EnumGS1_128Option.Medical,
+			VER3 = EnumGS1_128Option.Auto
+		}
+		/// <summary>
+		/// GS1 DataBar kinds, as the DataBar option values.
+		/// </summary>
+		public enum EnumGS1DATABAR
+		{
+			BARCODE_OMNIDIR = EnumGS1DataBarOption.Omnidirectional,
+			BARCODE_TRUNCATED = EnumGS1DataBarOption.Truncated,
+			BARCODE_STACKED = EnumGS1DataBarOption.Stacked,
+			BARCODE_LIMITED = EnumGS1DataBarOption.Limited,
+			BARCODE_EXPANDED = EnumGS1DataBarOption.Expanded
+		}
+		public const int DATA_LENGTH_UPCA_WITHOUT_CD = 11;
+		public const int DATA_LENGTH_UPCE_WITHOUT_CD = 7;
+		public const int DATA_LENGTH_YUBAR_DEF1 = 7;
 	}
 	
 }

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using REnum;
+using static DalraNor.PrineRio.REnum;
 using CustomClass;
 using DalraNor.PrineRio.GraphPaper;
 //-------------------------------------------------

@@ -743,7 +743,7 @@ namespace DalraNor.PrineRio
 			// Link, encryption and marker settings are set only for plain QR. For GS1 QR they are
 			// left at the struct defaults, so LinkCount, LinkId and the flags stay 0 and the
 			// strings stay null.
-			if (qr.QRType == RObjQR.EnumQRType.QR)
+			if (qr.QRType == REnum.EnumQROption.QR)
 			{
 				pixInfo.LinkCount = qr.LinkCount;
 				pixInfo.LinkId = qr.LinkId;
@@ -806,7 +806,7 @@ namespace DalraNor.PrineRio
 			info.BackColorFlag = RQR_BGDRAW_OFF;
 			info.Align = GetQRAlign(qr.QRAlign);
 			info.Rotate = (int)qr.Rotate;
-			if (qr.QRType == RObjQR.EnumQRType.QR)
+			if (qr.QRType == REnum.EnumQROption.QR)
 			{
 				info.LinkCount = qr.LinkCount;
 				info.LinkId = qr.LinkId;
@@ -838,7 +838,7 @@ namespace DalraNor.PrineRio
 			Int32 rslt = -1;
 			try
 			{
-				if (qr.QRType == RObjQR.EnumQRType.QR)
+				if (qr.QRType == REnum.EnumQROption.QR)
 				{
 					// GetHdc locks the Graphics until ReleaseHdc runs, so no GDI+ drawing may
 					// happen on g inside this block. The finally clause guarantees the release
@@ -877,7 +877,7 @@ namespace DalraNor.PrineRio
 			Int32 rslt = -1;
 			try
 			{
-				if (qr.QRType == RObjQR.EnumQRType.QR)
+				if (qr.QRType == REnum.EnumQROption.QR)
 				{
 					rslt = RQRCode.QRDrawWhole(qr.DrawData, wholew,
 						ref info, g.GetHdc(), x, y, ref w, ref h);

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using REnum;
+using static DalraNor.PrineRio.REnum;
 
 namespace DalraNor.PrineRio.AutoInput {
 	/// <summary>

@@ -288,29 +288,29 @@ namespace DalraNor.PrineRio.BarcodeInput {
 			}
 			switch(barcode){
 				case REnum.EnumBarcode.JAN:
-					if(option==(int)REnum.EnumJANOps.JAN13){
+					if(option==(int)REnum.EnumJanOption.JAN13){
 						actCtrl=new RBarcodeInputJan13();
-					}else if(option==(int)REnum.EnumJANOps.JAN13ADDON5){
+					}else if(option==(int)REnum.EnumJanOption.JAN13ADDON){
 						actCtrl=new RBarcodeInputJan13Addon5();
-					}else if(option==(int)REnum.EnumJANOps.JAN8){
+					}else if(option==(int)REnum.EnumJanOption.JAN8){
 						actCtrl=new RBarcodeInputJan8();
 					}else{
 						ThrowBarcodeUncorrespondence(barcode,option);
 					}
 					break;
 				case REnum.EnumBarcode.UPC:
-					if(option==(int)REnum.EnumUPCOps.UPCA){
+					if(option==(int)REnum.EnumUpcOption.UPC_A){
 						actCtrl=new RBarcodeInputUpcA();
-					}else if(option==(int)REnum.EnumUPCOps.UPCE){
+					}else if(option==(int)REnum.EnumUpcOption.UPC_E){
 						actCtrl=new RBarcodeInputUpcE();
 					}else{
 						ThrowBarcodeUncorrespondence(barcode,option);
 					}
 					break;
 				case REnum.EnumBarcode.ITF:
-					if(option==(int)REnum.EnumITFOps.STD){
+					if(option==(int)REnum.EnumItfOption.ITF){
 						actCtrl=new RBarcodeInputITF();
-					}else if(option==(int)REnum.EnumITFOps.STD14){
+					}else if(option==(int)REnum.EnumItfOption.ITF14){
 						actCtrl=new RBarcodeInputITF14();
 					}else{
 						ThrowBarcodeUncorrespondence(barcode,option);
@@ -326,14 +326,14 @@ namespace DalraNor.PrineRio.BarcodeInput {
 					actCtrl=new RBarcodeInputCode128();
 					break;
 				case REnum.EnumBarcode.GS1_128:
-					if(option == (int)REnum.EnumGS1_128Ops.VER2){
+					if(option == (int)REnum.EnumGS1_128Option.Medical){
 						actCtrl=new RBarcodeInputMedical128();
 						((IBarcodeInput)actCtrl).BarcodeOption=(int)REnum.EnumMedical128Ops.VER2;
-					}else if(option == (int)REnum.EnumGS1_128Ops.CONVENIENCE){
+					}else if(option == (int)REnum.EnumGS1_128Option.Convenience){
 						actCtrl=new RBarcodeInputConvenience();
-					}else if(option == (int)REnum.EnumGS1_128Ops.SSCC){
+					}else if(option == (int)REnum.EnumGS1_128Option.Sscc){
 						actCtrl=new RBarcodeInputSSCC();
-					}else if(option == (int)REnum.EnumGS1_128Ops.VER3){
+					}else if(option == (int)REnum.EnumGS1_128Option.Auto){
 						actCtrl=new RBarcodeInputMedical128();
 						((IBarcodeInput)actCtrl).BarcodeOption=(int)REnum.EnumMedical128Ops.VER3;
 					}else{
@@ -341,12 +341,12 @@ namespace DalraNor.PrineRio.BarcodeInput {
 					}
 					break;
 				case REnum.EnumBarcode.GS1DATABAR:
-					if(option == (int)REnum.EnumGS1DataBarOps.STANDARD || option == (int)REnum.EnumGS1DataBarOps.STACKED ||
-					   option == (int)REnum.EnumGS1DataBarOps.OMNIDIRECTIONAL ||
-					   option == (int)REnum.EnumGS1DataBarOps.STACKED_OMNIDIRECTIONAL || option == (int)REnum.EnumGS1DataBarOps.LIMIT_ED ){
+					if(option == (int)REnum.EnumGS1DataBarOption.Omnidirectional || option == (int)REnum.EnumGS1DataBarOption.Stacked ||
+					   option == (int)REnum.EnumGS1DataBarOption.Truncated ||
+					   option == (int)REnum.EnumGS1DataBarOption.StackedOmnidirectional || option == (int)REnum.EnumGS1DataBarOption.Limited ){
 						actCtrl=new RBarcodeInputGS1DataBar();
 						((IBarcodeInput)actCtrl).BarcodeOption=option;
-					}else if(option == (int)REnum.EnumGS1DataBarOps.EXP_STACKED || option == (int)REnum.EnumGS1DataBarOps.EXP_STANDARD){
+					}else if(option == (int)REnum.EnumGS1DataBarOption.ExpandedStacked || option == (int)REnum.EnumGS1DataBarOption.Expanded){
 						actCtrl=new RBarcodeInputExpanded();
 					}else{
 						ThrowBarcodeUncorrespondence(barcode,option);

@@ -1,5 +1,5 @@
 using System;
-using DalraNor.REnum;
+using static DalraNor.PrineRio.REnum;
 
 namespace DalraNor.PrineRio.BarcodeInput
 {

@@ -1,5 +1,5 @@
 using System;
-using DalraNor.REnum;
+using static DalraNor.PrineRio.REnum;
 
 namespace DalraNor.PrineRio.BarcodeInput
 {
@@ -338,7 +338,7 @@ namespace DalraNor.PrineRio.BarcodeInput
                 //GS1 Databar Expanded
                 code = RPrineRio.SBarVerifyData(EnumBarcodes.GS1DATABAR, (int)EnumGS1DATABAR.BARCODE_EXPANDED, data);
             }
-            else if (this.BarcodeOption == (int)EnumGS1DATABAR.BARCODE_STACKED)
+            else if (this.BarcodeOption == (int)EnumGS1DATABAR.BARCODE_STACKED || this.BarcodeOption == (int)EnumGS1DataBarOption.StackedOmnidirectional)
             {
                 //GS1 Databar Stacked
                 code = RPrineRio.SBarVerifyData(EnumBarcodes.GS1STACKED, (int)EnumGS1DATABAR.BARCODE_OMNIDIR, data);

@@ -90,7 +90,7 @@ namespace DalraNor.PrineRio.BarcodeInput {
 				throw new System.Exception("桁数が不正です。");
 			}
 			err = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.ITF14, 0, Data1); //チェックデジットオプションはダミー
-			if(err != RPrineRio.SBR_ERROR_SUCCESS){
+			if(err != RPrineRio.SBAR_SUCCESS){
 				txtData.Focus();
 				msg = RPrineRio.GetErrorMessge(err);
 				throw new System.Exception(msg);

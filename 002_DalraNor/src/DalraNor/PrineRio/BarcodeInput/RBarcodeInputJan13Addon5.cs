@@ -129,7 +129,7 @@ namespace DalraNor.PrineRio.BarcodeInput {
 			}
 			// Both lengths were checked above, so Data1 is the full spaced string here, not "".
 			err = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.JAN13ADDON, checkDigit, Data1); 
-			if(err != RPrineRio.SBR_ERROR_SUCCESS){
+			if(err != RPrineRio.SBAR_SUCCESS){
 				txtData.Focus();
 				msg = RPrineRio.GetErrorMessge(err);
 				throw new System.Exception(msg);

@@ -98,7 +98,7 @@ namespace DalraNor.PrineRio.BarcodeInput {
 				throw new System.Exception("桁数が不正です。");
 			}
 			err = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.JAN8, checkDigit, Data1); 
-			if(err != RPrineRio.SBR_ERROR_SUCCESS){
+			if(err != RPrineRio.SBAR_SUCCESS){
 				txtData.Focus();
 				msg = RPrineRio.GetErrorMessge(err);
 				throw new System.Exception(msg);

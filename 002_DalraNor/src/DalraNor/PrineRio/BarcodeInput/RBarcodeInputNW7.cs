@@ -102,7 +102,7 @@ namespace DalraNor.PrineRio.BarcodeInput {
 			// Verification always wraps the data with "a" on both sides, regardless of StartCode
 			// and StopCode, and has no length check of its own.
 			err = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.NW7, checkDigit, "a" + Data1 + "a"); //スタートストップは必須
-			if(err != RPrineRio.SBR_ERROR_SUCCESS){
+			if(err != RPrineRio.SBAR_SUCCESS){
 				txtData.Focus();
 				string msg = RPrineRio.GetErrorMessge(err);
 				throw new System.Exception(msg);

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using CustomComponent;
 using DalraNor.PrineRio;
-using REnum=DalraNor.PrineRio.BarcodeInput.REnum;
+using REnum=DalraNor.PrineRio.REnum;
 
 namespace DalraNor.PrineRio.BarcodeInput {
 	/// <summary>

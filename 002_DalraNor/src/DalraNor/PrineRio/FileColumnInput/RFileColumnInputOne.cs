@@ -18,7 +18,7 @@ namespace DalraNor.PrineRio.FileColumnInput
         /// <summary>
         /// バーコードタイプ
         /// </summary>
-        protected REnum.EnumBarcode barcodeType = REnum.EnumBarcode.Code39;
+        protected REnum.EnumBarcode barcodeType = REnum.EnumBarcode.CODE39;
         /// <summary>
         /// バーコードタイプ
         /// </summary>

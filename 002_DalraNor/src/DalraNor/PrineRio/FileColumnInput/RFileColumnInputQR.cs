@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DalraNor.CustomComponent;
+using CustomComponent;
 using DalraNor.PrineRio;
 
 namespace DalraNor.PrineRio.FileColumnInput

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DalraNor.CustomComponent;
+using CustomComponent;
 using DalraNor.PrineRio;
 
 namespace DalraNor.PrineRio.FileColumnInput

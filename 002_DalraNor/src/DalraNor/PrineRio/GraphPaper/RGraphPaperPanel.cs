@@ -2071,9 +2071,9 @@ namespace DalraNor.PrineRio.GraphPaper
 							this.OnMoveObject();
 							break;
 						}
-					case RObjBase.EnumMouseState.Right:
-					case RObjBase.EnumMouseState.Bottom:
-					case RObjBase.EnumMouseState.BottomRight:
+					case RObjBase.EnumMouseState.RightResize:
+					case RObjBase.EnumMouseState.BottomResize:
+					case RObjBase.EnumMouseState.RightBottomResize:
 						{
 							//リサイズ
 							this.moveFlag = true;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DalraNor.PrineRio.GraphPaper;
-using DalraNor.PrineRio.REnum;
+using static DalraNor.PrineRio.REnum;
 
 namespace DalraNor.PrineRio.GraphPaper {
 	public class RObjBarcode : RObjShape, IEquatable<RObjBarcode> {
@@ -1109,7 +1109,7 @@ namespace DalraNor.PrineRio.GraphPaper {
 			// The drawing order sets the layering: background, then text or barcode, then shape,
 			// then frame, then focus. Design mode shows the text rather than rendering the symbol.
 			DrawBackGround(g, dpi ,mode);
-			if(mode == RGraphPaperPanel.EnumDispMode.Design) {
+			if(mode == RGraphPaperPanel.EnumDispMode.Layout) {
 				DrawText(g, dpi, mode);
 			} else {
 
@@ -1128,7 +1128,7 @@ namespace DalraNor.PrineRio.GraphPaper {
 		/// <param name="dpi">DPI値</param>
 		/// <param name="mode">描画モード</param>
 		public virtual void DrawBarcode(Graphics g, SizeF dpi, SizeF printerDpi, RGraphPaperPanel.EnumDispMode mode) {
-			if (mode == RGraphPaperPanel.EnumDispMode.Design) {
+			if (mode == RGraphPaperPanel.EnumDispMode.Layout) {
 				return;
 			}
 			Rectangle rc;

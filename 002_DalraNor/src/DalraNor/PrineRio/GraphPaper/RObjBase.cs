@@ -2021,9 +2021,9 @@ namespace DalraNor.PrineRio.GraphPaper
         {
             Color bkColor;
             Rectangle rct;
-            // Paper mode is the design view and always fills with the highlight colour, not the
+            // Layout mode is the design view and always fills with the highlight colour, not the
             // object's own back colour.
-            if (mode == RGraphPaperPanel.EnumDispMode.Paper)
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout)
             {
                 bkColor = systemBackColor;
                 rct = this.ClientRectangle;
@@ -2071,7 +2071,7 @@ namespace DalraNor.PrineRio.GraphPaper
         public virtual void DrawObjectFocus(Graphics g, SizeF dpi, RGraphPaperPanel.EnumDispMode mode)
         {
             // The selection frame and resize boxes appear only in the design view.
-            if (mode != RGraphPaperPanel.EnumDispMode.Paper) { return; }
+            if (mode != RGraphPaperPanel.EnumDispMode.Layout) { return; }
 
             Color c;
             Rectangle r;
@@ -2144,7 +2144,7 @@ namespace DalraNor.PrineRio.GraphPaper
         {
             // The border is drawn only in the design view, inset by 2 for the same reason as the
             // focus frame.
-            if (mode != RGraphPaperPanel.EnumDispMode.Paper) { return; }
+            if (mode != RGraphPaperPanel.EnumDispMode.Layout) { return; }
 
             using (Pen pen = new Pen(borderColor))
             {
@@ -2163,7 +2163,7 @@ namespace DalraNor.PrineRio.GraphPaper
         /// <param name="mode">表示モード</param>
         public virtual void DrawText(Graphics g, SizeF dpi, RGraphPaperPanel.EnumDispMode mode)
         {
-            if (mode != RGraphPaperPanel.EnumDispMode.Paper) { return; }
+            if (mode != RGraphPaperPanel.EnumDispMode.Layout) { return; }
 
             Rectangle rct = this.ClientRectangle;
             // The name is laid out 5 pixels inside the object's rectangle.

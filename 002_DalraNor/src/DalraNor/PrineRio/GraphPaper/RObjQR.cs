@@ -548,7 +548,7 @@ namespace DalraNor.PrineRio.GraphPaper
             DrawBackGround(g, dpi, mode);
             // In Edit mode the content is shown as text and the code is not drawn. DrawQR also
             // returns early for that mode.
-            if (mode == RGraphPaperPanel.EnumDispMode.Edit) { DrawText(g, dpi, mode); }
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout) { DrawText(g, dpi, mode); }
             else { DrawQR(g, dpi, printerDpi, mode); }
             // Shape, frame and focus are drawn after the content so they stay on top of the code.
             DrawShape(g, dpi, mode);
@@ -565,7 +565,7 @@ namespace DalraNor.PrineRio.GraphPaper
         /// <param name="mode">画面アドレスの取得方法</param>
         virtual public void DrawQR(Graphics g, SizeF dpi, SizeF printerDpi, RGraphPaperPanel.EnumDispMode mode)
         {
-            if (mode == RGraphPaperPanel.EnumDispMode.Edit) { return; }
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout) { return; }
 
             // The caller's clip is saved here and restored in the finally block, so the narrower
             // clip set below never leaks into later drawing, even if drawing throws.

@@ -2593,7 +2593,7 @@ namespace DalraNor.PrineRio.GraphPaper
                     {
                         this.SelectObjectControl((flagState & CONTROL) != 0, obj);
                     }
-                    if (obj.MouseButtonState != EnumMouseState.None)
+                    if (obj.MouseButtonState != EnumMouseState.Down)
                     {
                         this.MouseButtonState = obj.MouseButtonState;
                         resizeList.Add(obj);
@@ -2643,7 +2643,7 @@ namespace DalraNor.PrineRio.GraphPaper
             // adjustment.
             this.moveFlag = true;
 
-            if (this.MouseButtonState == EnumMouseState.None)
+            if (this.MouseButtonState == EnumMouseState.Down)
             {
                 retCursor = base.ObjectMouseMove(e, p);
             }
@@ -2924,7 +2924,7 @@ namespace DalraNor.PrineRio.GraphPaper
             {
                 // Cell positions are relative to the table. On screen they are shifted by the
                 // table position minus the scroll.
-                if (mode == RGraphPaperPanel.EnumDispMode.Normal)
+                if (mode == RGraphPaperPanel.EnumDispMode.Layout)
                 {
                     obj.OffsetX = this.Left - this.Parent.PaperScrollValue.X;
                     obj.OffsetY = this.Top - this.Parent.PaperScrollValue.Y;

@@ -945,7 +945,7 @@ namespace DalraNor.PrineRio.GraphPaper
 			string val = null;
 			
 			//DBデータ表示指示
-			if (this.Parent.IsDispTextData && this.UseData == EnumUseData.Yes)
+			if (this.Parent.IsDispTextData && this.UseData == EnumUseData.DirectData)
 			{
 				val =  this.Data;
 			}
@@ -978,7 +978,7 @@ namespace DalraNor.PrineRio.GraphPaper
 				g.SetClip(RectangleF.Intersect(g.ClipBounds,r));
 				using (SolidBrush sb = new SolidBrush(ForeColor))
 				{
-					if (this.Parent.IsDispTextData && this.UseData == EnumUseData.Yes)
+					if (this.Parent.IsDispTextData && this.UseData == EnumUseData.DirectData)
 					{
 						this.GetStringAlignment(ref sf);
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DalraNor.CustomClass;
+using CustomClass;
 
 namespace DalraNor.PrineRio.GraphPaper
 {

@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using DalraNor.CustomComponent;
-using DalraNor.CustomClass;
+using CustomComponent;
+using CustomClass;
 
 namespace DalraNor.PrineRio.GraphPaper
 {

@@ -289,12 +289,13 @@ namespace CustomComponent
 
 		private void Transparent()
 		{
-			bkImage = this.Image;
-			if (Image != null)
+			// While the transparent copy is shown, the assigned image stays in bkImage.
+			if (this.Image != bmpTransparent) bkImage = this.Image;
+			if (bkImage != null)
 			{
-				// A new copy is built from the current Image on every call. MakeTransparent works
+				// A new copy is built from the assigned image on every call. MakeTransparent works
 				// on that copy, not on the image that was assigned.
-				bmpTransparent = new Bitmap(this.Image);
+				bmpTransparent = new Bitmap(bkImage);
 				bmpTransparent.MakeTransparent(transparentColor);
 			}
 			if (isTransparent)

@@ -196,7 +196,7 @@ namespace CustomClass.Excel
 						}
 				finally
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(xls);
+					RExcelBase.ReleaseObject(ref xls);
 				}
 				return tester;
 			}
@@ -309,28 +309,7 @@ namespace CustomClass.Excel
 		/// <returns>生成したオブジェクト</returns>
 		private static object CreateObject(string progId, string server_name)
 		{
-			System.Type type;
-
-			// A null or empty server name means a local lookup, which returns null for an unknown
-			// ProgID. A remote lookup passes throwOnError true and throws instead.
-			if ((server_name == null)
-				|| (server_name.Length == 0))
-			{
-				type = System.Type.GetTypeFromProgID(progId);
-			}
-			else
-			{
-				type = System.Type.GetTypeFromProgID(progId, server_name, true);
-			}
-
-			if (type == null)
-			{
-				return null;
-			}
-			else
-			{
-				return System.Activator.CreateInstance(type);
-			}
+			return Microsoft.VisualBasic.Interaction.CreateObject(progId, server_name);
 		}
 		#endregion static member
 	}

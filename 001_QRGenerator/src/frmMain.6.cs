@@ -328,13 +328,26 @@ namespace QRGenerator
 				worker.IsStop = true;
 
 				ShowErrorMessage("ファイル出力に失敗しました(" + e.ExitCode.ToString() + ")\n" +
-					(activeTab == EnumTab.QR ? this.GetQRErrorMessage(e.ExitCode) + "\n" :
-					activeTab == EnumTab.GS1DataBar ? this.GetGS1ErrorMessage(e.ExitCode) + "\n" :
-					activeTab == EnumTab.Jan ? this.GetJanErrorMessage(e.ExitCode) + "\n" : "") +
+					(activeTab == EnumTab.QR ? this.GetQRErrorMessage(FullExitCode<EnumErrorQR>(e.ExitCode)) + "\n" :
+					activeTab == EnumTab.GS1DataBar ? this.GetGS1ErrorMessage(FullExitCode<EnumErrorGS1>(e.ExitCode)) + "\n" :
+					activeTab == EnumTab.Jan ? this.GetJanErrorMessage(FullExitCode<EnumErrorJan>(e.ExitCode)) + "\n" : "") +
 					e.Index.ToString() + "行目データ\n" + e.ExportPath);
 			}
 		}
 
+
+		/// <summary>
+		/// Linux passes on only the low 8 bits of an exit code (2060 arrives as 12): the code is
+		/// taken back as the first error value with those bits.
+		/// </summary>
+		private static int FullExitCode<T>(int code)
+		{
+			foreach (int value in Enum.GetValues(typeof(T)))
+			{
+				if ((value & 0xFF) == code) return value;
+			}
+			return code;
+		}
 
 		/// <summary>
 		/// 出力ファイル設定

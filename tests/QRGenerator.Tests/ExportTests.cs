@@ -68,16 +68,37 @@ public class ExportTests : IDisposable
         Ctl<TabControl>(f, "tab").SelectedTab = Ctl<TabPage>(f, tabName);
         Ctl<RTextBox>(f, "txt" + prefix + "ReadFilePath").Text = input;
         Ctl<RTextBox>(f, "txt" + prefix + "OutFolderPath").Text = outDir;
-        typeof(frmMain).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        Invoke("btnOk_Click", null, EventArgs.Empty);
     }
 
-    static string Decode(string path)
+    internal static string Decode(string path)
     {
         var p = Process.Start(new ProcessStartInfo("zbarimg", "-q --raw \"" + path + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
         string s = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
         return s.TrimEnd('\n');
     }
+
+    [Fact]
+    public void Preview_ShowsTheRowsAndADoubleClickedColumnGoesToTheActiveBox()
+    {
+        string txt = Path.Combine(dir, "in.txt");
+        File.WriteAllLines(txt, new[] { "a1\tb1\tc1", "a2\tb2\tc2" }, Encoding.GetEncoding("shift_jis"));
+        Ctl<RTextBox>(f, "txtQRReadFilePath").Text = txt;
+        Invoke("btnReload_Click", null, EventArgs.Empty);
+        var grid = Ctl<RDataGridView>(f, "grdQRData");
+        Assert.Equal(new[] { "列1", "列2", "列3" }, grid.Columns.Cast<DataGridViewColumn>().Take(3).Select(c => c.HeaderText));
+        Assert.Equal(new object[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.HeaderCell.Value));
+        Assert.Equal("b2", grid[1, 1].Value);
+
+        var box = Ctl<RNumTextBox>(f, "txtQRColumnFileName");
+        Invoke("txtColumn_Enter", box, EventArgs.Empty);
+        Invoke("grdData_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
+        Assert.Equal(3, box.DataValue);
+    }
+
+    void Invoke(string handler, object sender, EventArgs e) =>
+        typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new[] { sender, e });
 
     [Fact]
     public void QR_WritesOneImagePerRowNamedInOrderOrFromTheNameColumn()
@@ -132,18 +153,34 @@ public class ExportTests : IDisposable
         Run("tabJan", "Jan", Csv("490123456789", "49O1234S6789"));
         // The generator's failure is reported from its worker thread.
         for (int i = 0; i < 100 && !messages.Any(m => m.Contains("2行目データ")); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-        Assert.Contains(messages, m => m.Contains("2行目データ"));
+        Assert.Contains(messages, m => m.Contains("データの指定が不正です\n2行目データ"));
 
         Ctl<CheckBox>(f, "chkJanAutoFileName").Checked = false;
         Ctl<RNumTextBox>(f, "txtJanColumnFileName").DataValue = 2;
         Run("tabJan", "Jan", Csv("490123456789,a", "490123456788,a", "490123456787,"));
-        Assert.Contains(messages, m => m.Contains("a"));
+        Assert.Equal(new[] { "ファイル名が未入力です。", "  ：3行目", "", "ファイル名が重複しています。", "a", "  ：1行目", "  ：2行目" },
+            messages.SkipWhile(m => m != "ファイル名が未入力です。").Take(7));
 
         Run("tabJan", "Jan", Path.Combine(dir, "missing.csv"));
         Assert.Contains("読込ファイルが存在しません。", messages);
         Ctl<RTextBox>(f, "txtJanReadFilePath").Text = Csv("490123456789");
         Ctl<RTextBox>(f, "txtJanOutFolderPath").Text = Path.Combine(dir, "nowhere");
-        typeof(frmMain).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        Invoke("btnOk_Click", null, EventArgs.Empty);
         Assert.Contains("出力先フォルダが存在しません。", messages);
+    }
+    [Theory]
+    [InlineData("QRGen.exe", "/D\"abc\" /L0 /M1 /Z0 /TP /S4 /BFFFFFF /O000000 /C24 /R96", 2060)]   // not numeric
+    [InlineData("QRGen.exe", "/D\"ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789\" /L0 /V1 /M0 /Z0 /TP /S4 /BFFFFFF /O000000 /C24 /R96", 2040)]   // over version 1
+    [InlineData("QRGen.exe", "/D\"abc\" /L0 /M0 /Z0 /TP /S4 /BGGGGGG /O000000 /C24 /R96", 1100)]   // background colour
+    [InlineData("GS1Gen.exe", "/D\"(01)0491234567\" /G0 /Z1 /SM2 /SO66 /SS2 /ST4 /SP2 /SD14 /SG2 /TP /BFFFFFF /O000000 /C24 /R96", 2050)]   // GTIN length
+    [InlineData("JanGen.exe", "/D\"4901234567890\" /G2 /Z10 /M2 /H50 /TP /BFFFFFF /O000000 /C24 /R96", 2000)]   // check digit
+    [InlineData("JanGen.exe", "/D\"49O123456789\" /G2 /Z10 /M2 /H50 /TP /BFFFFFF /O000000 /C24 /R96", 2060)]   // letters
+    public void Generators_RejectBadInputWithTheCodeThatNamesIt(string exe, string args, int code)
+    {
+        string file = Path.Combine(outDir, "x.png");
+        var p = Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, exe), "\"" + file + "\" " + args) { UseShellExecute = false });
+        p.WaitForExit();
+        Assert.Equal(code & 0xFF, p.ExitCode);   // Linux passes on the low 8 bits
+        Assert.False(File.Exists(file));
     }
 }

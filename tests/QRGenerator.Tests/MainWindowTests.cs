@@ -64,4 +64,49 @@ public class MainWindowTests : IDisposable
             Assert.Equal(2, Ctl<ComboBox>(f, "cmbCheckDigit").SelectedIndex);
         }
     }
+    [Fact]
+    public void FormRules_UnitsSwapDepthsFollowTheTypeAndGS1MinimumsFollowTypeAndModule()
+    {
+        using (var f = new frmMain())
+        {
+            f.Show();
+            var cell = Ctl<CustomComponent.RNumTextBox>(f, "txtCellSize");
+            cell.DataValue = 2.5;                                  // mm, EPS
+            Ctl<RadioButton>(f, "rdoQRFileTypePng").Checked = true;
+            Assert.Equal(1, cell.DataValue);                       // the dots kept for raster
+            cell.DataValue = 6;
+            Ctl<RadioButton>(f, "rdoQRFileTypeEps").Checked = true;
+            Assert.Equal(2.5, cell.DataValue);
+            Assert.False(Ctl<Panel>(f, "pnlQRDpi").Visible);
+
+            Ctl<RadioButton>(f, "rdoQRFileTypeGif").Checked = true;
+            Assert.Equal(6, cell.DataValue);
+            Assert.True(Ctl<RadioButton>(f, "rdoQRColorBit8").Checked);
+            Assert.False(Ctl<RadioButton>(f, "rdoQRColorBit24").Enabled);
+            Assert.False(Ctl<Panel>(f, "pnlQRDpi").Visible);
+            Ctl<RadioButton>(f, "rdoQRFileTypeJpeg").Checked = true;
+            Assert.True(Ctl<RadioButton>(f, "rdoQRColorBit24").Checked);
+            Assert.False(Ctl<RadioButton>(f, "rdoQRColorBit8").Enabled);
+            Assert.True(Ctl<Panel>(f, "pnlQRDpi").Visible);
+
+            Ctl<RadioButton>(f, "rdoGS1FileTypePng").Checked = true;
+            Ctl<CustomComponent.RNumTextBox>(f, "txtGS1Module").DataValue = 2;
+            Ctl<ComboBox>(f, "cmbGS1DataBar").SelectedIndex = 2;   // Stacked: 5 and 7 modules
+            Assert.Equal("10", Ctl<Label>(f, "lblMinHeight").Text);
+            Assert.Equal("14", Ctl<Label>(f, "lblMinStackUnderHeight").Text);
+            Ctl<ComboBox>(f, "cmbGS1DataBar").SelectedIndex = 0;   // Omnidirectional: 33 modules
+            Assert.Equal("66", Ctl<Label>(f, "lblMinHeight").Text);
+            typeof(frmMain).GetMethod("btnMinHeight_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal(66, Ctl<CustomComponent.RNumTextBox>(f, "txtGS1Height").DataValue);
+            Assert.Equal(4, Ctl<CustomComponent.RNumTextBox>(f, "txt2DHeight").DataValue);
+        }
+    }
+    [Fact]
+    public void Start_WithAProcessIdEndsThatProcessFirst()
+    {
+        var other = System.Diagnostics.Process.Start("sleep", "60");
+        var program = System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QRGenerator.exe"), other.Id.ToString());
+        try { Assert.True(other.WaitForExit(30000)); }
+        finally { program.Kill(); }
+    }
 }

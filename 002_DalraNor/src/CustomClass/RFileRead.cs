@@ -400,8 +400,7 @@ namespace CustomClass
                         for (int r = startRow; ; r++)
                         {
                             // The hidden state is taken from the row of the column 1 cell. Skipped
-                            // rows are not counted, and the break checks below run only for rows
-                            // that are added.
+                            // rows are not counted; a skipped last filled row still ends the read.
                             if (isReadHiddenData || !sheet.Cells(r, 1).EntireRow.Hidden)
                             {
                                 haedString = sheet.Cells(r, 1).Text;
@@ -444,6 +443,10 @@ namespace CustomClass
                                         break;
                                     }
                                 }
+                            }
+                            else if (rowLastTemp > 0 && r >= rowLastTemp)
+                            {
+                                break;
                             }
                         }
                     }

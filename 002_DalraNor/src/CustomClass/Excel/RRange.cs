@@ -1200,9 +1200,9 @@ namespace CustomClass.Excel
                 if (columnCount < 0)
                     columnCount = 0;
 
-                args[0] = columnCount;
-                args[1] = rowCount;
-                //引数の順番は、.Resize(列数, 行数)
+                args[0] = rowCount;
+                args[1] = columnCount;
+                //引数の順番は、.Resize(行数, 列数)
                 object obj = range.GetType().InvokeMember("Resize",
                     System.Reflection.BindingFlags.GetProperty,
                     null, range, args);

@@ -2586,7 +2586,8 @@ namespace DalraNor.PrineRio.GraphPaper
 		/// <param name="table">所属する表(表の中でなければnull)</param>
 		/// <param name="obj">オブジェクト</param>
 		/// <param name="dataRowIndex">データ行のインデックス</param>
-		private void SetObjectPrintData(RObjBase table, RObjBase obj, int dataRowIndex)
+		/// <param name="source">objが複写なら複写元(連番データの位置を探す)</param>
+		private void SetObjectPrintData(RObjBase table, RObjBase obj, int dataRowIndex, RObjBase source = null)
 		{
 			obj.DrawData = "";
 			obj.DrawData2 = "";
@@ -2611,14 +2612,14 @@ namespace DalraNor.PrineRio.GraphPaper
 				if (table == null)
 				{
 					//自分自身が表ではない場合
-					iIndex = this.objects.IndexOf(obj);
+					iIndex = this.objects.IndexOf(source ?? obj);
 					iIndex2 = 0;
 				}
 				else
 				{
 					//自分が表の中の場合
 					iIndex = this.objects.IndexOf(table);
-					iIndex2 = ((RObjTable)table).Objects.IndexOf(obj);
+					iIndex2 = ((RObjTable)table).Objects.IndexOf(source ?? obj);
 				}
 
 				if (iIndex < 0 || iIndex2 < 0)
@@ -3153,7 +3154,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					((RObjBarcode)obj).Assign(sbo);
 
 					//バーコード向けのデータを取り出す
-					this.SetObjectPrintData(table, sbo, idx);
+					this.SetObjectPrintData(table, sbo, idx, obj);
 					//エンコードの直前データ表示
 					WkTxt = sbo.DrawData + "\n";
 
@@ -3220,7 +3221,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					((RObjQR)obj).Assign(sbo);
 
 					//QRコード向けのデータを取り出す
-					this.SetObjectPrintData(table, sbo, idx);
+					this.SetObjectPrintData(table, sbo, idx, obj);
 					//エンコードの直前データ表示
 					WkTxt = sbo.DrawData + "\n";
 
@@ -3966,7 +3967,7 @@ namespace DalraNor.PrineRio.GraphPaper
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				return true;
+				return false;
 			}
 			finally
 			{

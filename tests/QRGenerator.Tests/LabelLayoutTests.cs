@@ -1,0 +1,300 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DalraNor.PrineRio;
+using DalraNor.PrineRio.GraphPaper;
+using Xunit;
+
+// The label layout panel's design jobs (L5) and layout files (L9), through the panel's public
+// calls; the mouse and key jobs through real X input (xdotool) on a shown panel.
+[Collection("WinForms")]
+public class LabelLayoutTests : IDisposable
+{
+	readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "labellayout-" + Guid.NewGuid().ToString("N"))).FullName;
+
+	public void Dispose() { Directory.Delete(dir, true); }
+
+	// One object of each kind, 30 x 20 mm each, apart from each other.
+	static RGraphPaperPanel Layout(string picture)
+	{
+		var paper = new RGraphPaperPanel { Size = new Size(800, 600), GraphKind = RObjBase.EnumObjectKind.Ex, IsDrawGrid = false, PaperWidth = 150 };
+		var kinds = new[] { RObjBase.EnumObjectKind.Text, RObjBase.EnumObjectKind.Barcode, RObjBase.EnumObjectKind.QR,
+			RObjBase.EnumObjectKind.Barcode, RObjBase.EnumObjectKind.Shape, RObjBase.EnumObjectKind.Picture };
+		for (int i = 0; i < kinds.Length; i++)
+		{
+			RObjBase obj = paper.AddObject(kinds[i], false);
+			obj.SetMMRectangle(5 + 40 * (i % 3), 5 + 30 * (i / 3), 30, 20);
+		}
+		((RObjBarcode)paper.Objects[3]).Barcode = REnum.EnumBarcode.YUBAR;
+		var pic = (RObjGraphic)paper.Objects[5];
+		pic.UseData = RObjBase.EnumUseData.DirectData;
+		pic.ResizeType = RObjGraphic.EnumDispType.GraphicAutoFit;
+		pic.FilePath = picture;
+		paper.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new SizeF(15, 10), 0.25, false).SetMMRectangle(5, 65, 30, 20);
+		return paper;
+	}
+
+	string Picture()
+	{
+		string path = Path.Combine(dir, "pic.png");
+		using (var bmp = new Bitmap(60, 40))
+		using (Graphics g = Graphics.FromImage(bmp))
+		{
+			g.Clear(Color.Blue);
+			bmp.Save(path);
+		}
+		return path;
+	}
+
+	static Bitmap Draw(RGraphPaperPanel paper)
+	{
+		var bmp = new Bitmap(paper.Width, paper.Height);
+		paper.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+		return bmp;
+	}
+
+	// The box around the pixels that are not paper white inside area.
+	static Rectangle Ink(Bitmap bmp, Rectangle area)
+	{
+		int l = int.MaxValue, t = int.MaxValue, r = -1, b = -1;
+		for (int y = area.Top; y < area.Bottom; y++)
+		{
+			for (int x = area.Left; x < area.Right; x++)
+			{
+				if (bmp.GetPixel(x, y).ToArgb() == Color.White.ToArgb()) { continue; }
+				l = Math.Min(l, x); t = Math.Min(t, y); r = Math.Max(r, x); b = Math.Max(b, y);
+			}
+		}
+		return Rectangle.FromLTRB(l, t, r + 1, b + 1);
+	}
+
+	[Fact]
+	public void DesignViewDrawsEveryKindAtItsPlaceAndSize()
+	{
+		RGraphPaperPanel paper = Layout(Picture());
+		using (Bitmap bmp = Draw(paper))
+		{
+			foreach (RObjBase obj in paper.Objects)
+			{
+				Rectangle place = obj.ClientRectangle;
+				Rectangle ink = Ink(bmp, Rectangle.Inflate(place, 6, 6));
+				Assert.InRange(ink.Left - place.Left, -1, 1);
+				Assert.InRange(ink.Top - place.Top, -1, 1);
+				Assert.InRange(ink.Right - place.Right, -2, 1);
+				Assert.InRange(ink.Bottom - place.Bottom, -2, 1);
+			}
+			// The picture shows its image.
+			Rectangle p = ((RObjBase)paper.Objects[5]).ClientRectangle;
+			Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(p.Left + p.Width / 2, p.Top + p.Height / 2).ToArgb());
+		}
+	}
+
+	[Theory]
+	[InlineData(0, 10, 10, 10, 30)]
+	[InlineData(1, 30, 10, 25, 30)]
+	[InlineData(2, 50, 10, 40, 30)]
+	[InlineData(3, 10, 10, 40, 10)]
+	[InlineData(4, 10, 25, 40, 20)]
+	[InlineData(5, 10, 40, 40, 30)]
+	public void AlignMovesTheSelectionButNotALockedObject(int how, double aLeft, double aTop, double bLeft, double bTop)
+	{
+		var paper = new RGraphPaperPanel();
+		RObjBase a = paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		a.SetMMRectangle(10, 10, 20, 10);
+		RObjBase b = paper.AddObject(RObjBase.EnumObjectKind.Shape, false);
+		b.SetMMRectangle(40, 30, 30, 20);
+		RObjBase locked = paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		locked.SetMMRectangle(20, 20, 10, 10);
+		locked.IsLocked = true;
+		paper.SelectObject(0, false);
+		paper.SelectObject(1, true);
+		paper.SelectObject(2, true);
+		new Action[] { paper.SelectObjectMoveLeft, paper.SelectObjectMoveCenter, paper.SelectObjectMoveRight,
+			paper.SelectObjectMoveTop, paper.SelectObjectMoveMiddle, paper.SelectObjectMoveBottom }[how]();
+		Assert.Equal(new PointF(20, 20), locked.MMLocation);
+		Assert.Equal(new PointF((float)aLeft, (float)aTop), a.MMLocation);
+		Assert.Equal(new PointF((float)bLeft, (float)bTop), b.MMLocation);
+	}
+
+	[Fact]
+	public void CopyDeleteAndLockActOnTheSelection()
+	{
+		var paper = new RGraphPaperPanel();
+		RObjBase a = paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		a.SetMMRectangle(10, 10, 20, 10);
+		a.Data = "copied";
+		RObjBase b = paper.AddObject(RObjBase.EnumObjectKind.QR, false);
+		paper.SelectObject(0, false);
+		paper.SelectObject(1, true);
+
+		paper.CopySelectObject();
+		Assert.Equal(4, paper.Objects.Count);
+		var copy = (RObjBase)paper.Objects[2];
+		Assert.Equal(new PointF(13, 13), copy.MMLocation);
+		Assert.Equal("copied", copy.Data);
+		Assert.Equal(2, paper.SelectObjects.Count);
+		Assert.Contains(copy, paper.SelectObjects.ToArray());
+
+		paper.DeleteSelectObject();
+		Assert.Equal(new object[] { a, b }, paper.Objects.ToArray());
+
+		a.IsLocked = true;
+		paper.SelectObject(0, false);
+		paper.SelectObject(1, true);
+		paper.DeleteSelectObject();
+		Assert.Equal(new object[] { a }, paper.Objects.ToArray());
+
+		paper.LockedAll = true;
+		Assert.Null(paper.AddObject(RObjBase.EnumObjectKind.Text, false));
+	}
+
+	[Fact]
+	public void ZoomScalesTheObjectsAndTheRulersFollow()
+	{
+		var paper = new RGraphPaperPanel { RulerH = new RPanelRuler(), RulerV = new RPanelRuler() };
+		RObjBase a = paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		a.SetMMRectangle(10, 10, 20, 10);
+		int width = a.Width;
+		paper.Rate = 200;
+		Assert.Equal(200, paper.RulerH.Rate);
+		Assert.Equal(200, paper.RulerV.Rate);
+		Assert.InRange(a.Width, 2 * width - 1, 2 * width + 1);
+		Assert.Equal(new RectangleF(10, 10, 20, 10), a.MMRectangle);
+	}
+
+	[Fact]
+	public void SaveThenLoadGivesBackEveryObjectWithItsSettings()
+	{
+		string picture = Picture();
+		RGraphPaperPanel saved = Layout(picture);
+		saved.PaperWidth = 120;
+		saved.LabelCountH = 2;
+		var text = (RObjText)saved.Objects[0];
+		text.Data = "テキスト";
+		text.UseData = RObjBase.EnumUseData.DirectData;
+		text.ForeColor = Color.Red;
+		var jan = (RObjBarcode)saved.Objects[1];
+		jan.Data = "4912345678904";
+		jan.UnderString = 1;
+		var qr = (RObjQR)saved.Objects[2];
+		qr.Columns = new[] { 2, 3 };
+		((RObjBarcode)saved.Objects[3]).Data2 = "1-2-3";
+		((RObjShape)saved.Objects[4]).Circle = RObjShape.EnumLineStyle.Solid;
+		var table = (RObjTable)saved.Objects[6];
+		table.SetSelectObject((RObjBase)table.Objects[1]);
+		string path = Path.Combine(dir, "saved.lay");
+		Assert.True(saved.SaveToBinaryFile(path));
+
+		var loaded = new RGraphPaperPanel();
+		Assert.True(loaded.LoadFromBinaryFile(path));
+		Assert.Equal(saved.Objects.Count, loaded.Objects.Count);
+		for (int i = 0; i < saved.Objects.Count; i++)
+		{
+			Assert.Equal(saved.Objects[i], loaded.Objects[i]);
+		}
+		Assert.True(saved.Equals(loaded));
+	}
+
+	[Fact]
+	public void AFileThatIsNotALayoutReportsFailure()
+	{
+		string path = Path.Combine(dir, "not.lay");
+		File.WriteAllText(path, "not a layout");
+		var paper = new RGraphPaperPanel();
+		paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		using (var close = new System.Windows.Forms.Timer { Interval = 300 })
+		{
+			// The panel shows the reason in a message box (a form of this thread): close it.
+			close.Tick += (s, e) => { foreach (Form f in Application.OpenForms) { if (!f.InvokeRequired) { f.Close(); break; } } };
+			close.Start();
+			Assert.False(paper.LoadFromBinaryFile(path));
+		}
+		Assert.Single(paper.Objects);
+	}
+
+	// Real X input: one xdotool run, while the panel's window handles what it sends.
+	static void X(string args)
+	{
+		using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+		{
+			while (!p.HasExited) { Application.DoEvents(); Thread.Sleep(5); }
+		}
+		for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(5); }
+	}
+
+	// The host's part: the panel in a shown form, focused when clicked (for the arrow keys).
+	static Form Show(RGraphPaperPanel paper)
+	{
+		var form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), ClientSize = new Size(800, 600) };
+		paper.Dock = DockStyle.Fill;
+		paper.MouseDown += (s, e) => paper.Focus();
+		form.Controls.Add(paper);
+		form.Show();
+		X("sleep 0.3");
+		return form;
+	}
+
+	// xdotool's words for a point of the panel given in its pixels.
+	static string At(RGraphPaperPanel paper, int x, int y)
+	{
+		Point p = paper.PointToScreen(new Point(x, y));
+		return "mousemove " + p.X + " " + p.Y;
+	}
+
+	static double Mm(RObjBase obj, int pix)
+	{
+		return CustomClass.RResolution.Pix2MmAtDpi(pix, obj.GetDispDpi.Width, 100);
+	}
+
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void MouseSelectsMovesResizesAndArrowKeysMove1mm(bool snap)
+	{
+		var paper = new RGraphPaperPanel { IsSetOnGrid = snap };
+		RObjBase a = paper.AddObject(RObjBase.EnumObjectKind.Text, false);
+		a.SetMMRectangle(10, 10, 30, 20);
+		RObjBase b = paper.AddObject(RObjBase.EnumObjectKind.Shape, false);
+		b.SetMMRectangle(60, 10, 30, 20);
+		using (Form form = Show(paper))
+		{
+			// A click selects, a drag moves (by whole millimetres with the grid snap).
+			X(At(paper, a.Left + 20, a.Top + 20) + " click 1");
+			Assert.Same(a, paper.ActiveObject);
+			double left = Mm(a, a.Left + 80), top = Mm(a, a.Top + 40);
+			X(At(paper, a.Left + 20, a.Top + 20) + " mousedown 1");
+			for (int i = 0; i < 8; i++) { X("mousemove_relative 10 5"); }
+			X("mouseup 1");
+			Assert.Equal(snap ? Math.Floor(left) : left, a.MMLeft, 0.02);
+			Assert.Equal(snap ? Math.Floor(top) : top, a.MMTop, 0.02);
+
+			// A drag on the right edge resizes.
+			double right = Mm(a, a.Right + 40);
+			X(At(paper, a.Right - 5, a.Top + (a.Height - 7) / 2 + 2) + " mousedown 1");
+			for (int i = 0; i < 4; i++) { X("mousemove_relative 10 0"); }
+			X("mouseup 1");
+			Assert.Equal((snap ? Math.Floor(right) : right) - a.MMLeft, a.MMWidth, 0.02);
+
+			// Shift-click adds to the selection; the arrow keys move it by 1 mm.
+			X(At(paper, b.Left + 20, b.Top + 20) + " keydown shift click 1 keyup shift");
+			Assert.Equal(new object[] { a, b }, paper.SelectObjects.ToArray());
+			double ax = a.MMLeft, ay = a.MMTop, bx = b.MMLeft, by = b.MMTop;
+			X("key Right key Right key Down");
+			Assert.Equal(ax + 2, a.MMLeft, 0.001);
+			Assert.Equal(ay + 1, a.MMTop, 0.001);
+			Assert.Equal(bx + 2, b.MMLeft, 0.001);
+			Assert.Equal(by + 1, b.MMTop, 0.001);
+
+			// A rubber band over both selects both, after a click on the empty paper.
+			X(At(paper, 5, 5) + " click 1");
+			Assert.Single(paper.SelectObjects);
+			X(At(paper, 5, 5) + " mousedown 1");
+			for (int i = 0; i < 8; i++) { X("mousemove_relative 50 20"); }
+			X("mouseup 1");
+			Assert.Equal(2, paper.SelectObjects.Count);
+		}
+	}
+}

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DalraNor.PrineRio;
@@ -295,6 +296,65 @@ public class LabelLayoutTests : IDisposable
 			for (int i = 0; i < 8; i++) { X("mousemove_relative 50 20"); }
 			X("mouseup 1");
 			Assert.Equal(2, paper.SelectObjects.Count);
+		}
+	}
+	[Fact]
+	public void TableCellsMergeSplitAndTurnIntoBarcodeQRAndText()
+	{
+		using (var form = new Form { Size = new Size(900, 700) })
+		{
+			var paper = new RGraphPaperPanel { Size = new Size(800, 600), GraphKind = RObjBase.EnumObjectKind.Ex, IsDrawGrid = false };
+			form.Controls.Add(paper);
+			form.Show();
+			var table = (RObjTable)paper.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new SizeF(15, 10), 0.25, false);
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var menu = (ContextMenu)typeof(RObjTable).GetField("menu", flags).GetValue(table);
+			Action<int, int[]> act = (item, cells) =>
+			{
+				var chosen = new RObjBase[cells.Length];
+				for (int i = 0; i < cells.Length; i++) { chosen[i] = (RObjBase)table.Objects[cells[i]]; }
+				for (int i = 0; i < chosen.Length; i++)
+				{
+					typeof(RObjTable).GetMethod("SelectObject", flags).Invoke(table, new object[] { chosen[i], i > 0 });
+				}
+				menu.MenuItems[item].PerformClick();
+			};
+
+			act((int)RObjTable.MenuIndex.Marge, new[] { 0, 1 });      // the top row becomes one cell
+			Assert.Equal(3, table.Objects.Count);
+			Assert.Equal(30, ((RObjBase)table.Objects[2]).MMWidth, 1);
+
+			// The split pop-up is answered 3 across, 1 down.
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			int ticks = 0;
+			timer.Tick += (s, e) =>
+			{
+				// Never left waiting: after 10 s the split is given up, and the count below fails.
+				if (++ticks > 100) { typeof(RObjTable).GetField("isStopDispSeparate", flags).SetValue(table, true); }
+				foreach (Control c in form.Controls)
+				{
+					if (c is RTableSeparateNum pop)
+					{
+						((CustomComponent.RNumTextBox)pop.Controls.Find("txtH", true)[0]).DataValue = 3;
+						((CustomComponent.RNumTextBox)pop.Controls.Find("txtV", true)[0]).DataValue = 1;
+						((Button)pop.Controls.Find("btnOk", true)[0]).PerformClick();
+					}
+				}
+			};
+			timer.Start();
+			act((int)RObjTable.MenuIndex.Separate, new[] { 2 });
+			timer.Dispose();
+			Assert.Equal(5, table.Objects.Count);
+
+			// A converted cell takes its place at the end: QR and barcode (an Ex table), then text.
+			Func<string> last = () => table.Objects[table.Objects.Count - 1].GetType().Name;
+			act(2, new[] { 0 });
+			Assert.Equal("RObjTableChildQR", last());
+			act(3, new[] { 0 });
+			Assert.Equal("RObjTableChildBarcode", last());
+			act(4, new[] { 4 });
+			Assert.Equal("RObjTableChildText", last());
+			Assert.Equal(5, table.Objects.Count);
 		}
 	}
 }

@@ -15,13 +15,13 @@ public class ControlTests
 {
 	[DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
 	[DllImport("libX11.so.6")] static extern int XSetInputFocus(IntPtr d, IntPtr w, int revert, IntPtr time);
-	[DllImport("libX11.so.6")] static extern int XSync(IntPtr d, bool discard);
-	[DllImport("libX11.so.6")] static extern IntPtr XStringToKeysym(string name);
-	[DllImport("libX11.so.6")] static extern byte XKeysymToKeycode(IntPtr d, IntPtr keysym);
-	[DllImport("libXtst.so.6")] static extern int XTestFakeKeyEvent(IntPtr d, uint keycode, bool press, IntPtr delay);
-	[DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, IntPtr delay);
-	[DllImport("libXtst.so.6")] static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, IntPtr delay);
-	static readonly IntPtr display = XOpenDisplay(IntPtr.Zero);
+	[DllImport("libX11.so.6")] internal static extern int XSync(IntPtr d, bool discard);
+	[DllImport("libX11.so.6")] internal static extern IntPtr XStringToKeysym(string name);
+	[DllImport("libX11.so.6")] internal static extern byte XKeysymToKeycode(IntPtr d, IntPtr keysym);
+	[DllImport("libXtst.so.6")] internal static extern int XTestFakeKeyEvent(IntPtr d, uint keycode, bool press, IntPtr delay);
+	[DllImport("libXtst.so.6")] internal static extern int XTestFakeMotionEvent(IntPtr d, int screen, int x, int y, IntPtr delay);
+	[DllImport("libXtst.so.6")] internal static extern int XTestFakeButtonEvent(IntPtr d, uint button, bool press, IntPtr delay);
+	internal static readonly IntPtr display = XOpenDisplay(IntPtr.Zero);
 	static readonly List<Exception> errors = new List<Exception>();
 	static ControlTests() { Application.ThreadException += (s, e) => errors.Add(e.Exception); }
 

@@ -10,7 +10,7 @@ using DalraNor.PrineRio.GraphPaper;
 using Xunit;
 
 // The label layout panel's design jobs (L5) and layout files (L9), through the panel's public
-// calls; the mouse and key jobs through real X input (xdotool) on a shown panel.
+// calls; the mouse and key jobs through real X input (XTest) on a shown panel.
 [Collection("WinForms")]
 public class LabelLayoutTests : IDisposable
 {
@@ -216,12 +216,30 @@ public class LabelLayoutTests : IDisposable
 		Assert.Single(paper.Objects);
 	}
 
-	// Real X input: one xdotool run, while the panel's window handles what it sends.
+	// Real X input through XTest (ControlTests' calls), given in xdotool's words, while the panel's
+	// window handles what it sends.
+	static Point pointer;
 	static void X(string args)
 	{
-		using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+		string[] w = args.Split(' ');
+		IntPtr d = ControlTests.display;
+		Action<string, bool> key = (name, down) => ControlTests.XTestFakeKeyEvent(d, ControlTests.XKeysymToKeycode(d, ControlTests.XStringToKeysym(name == "shift" ? "Shift_L" : name)), down, IntPtr.Zero);
+		for (int i = 0; i < w.Length; i++)
 		{
-			while (!p.HasExited) { Application.DoEvents(); Thread.Sleep(5); }
+			switch (w[i])
+			{
+				case "sleep": Thread.Sleep((int)(double.Parse(w[++i], System.Globalization.CultureInfo.InvariantCulture) * 1000)); break;
+				case "mousemove": pointer = new Point(int.Parse(w[++i]), int.Parse(w[++i])); ControlTests.XTestFakeMotionEvent(d, -1, pointer.X, pointer.Y, IntPtr.Zero); break;
+				case "mousemove_relative": pointer.Offset(int.Parse(w[++i]), int.Parse(w[++i])); ControlTests.XTestFakeMotionEvent(d, -1, pointer.X, pointer.Y, IntPtr.Zero); break;
+				case "click": ControlTests.XTestFakeButtonEvent(d, uint.Parse(w[++i]), true, IntPtr.Zero); ControlTests.XTestFakeButtonEvent(d, uint.Parse(w[i]), false, IntPtr.Zero); break;
+				case "mousedown": ControlTests.XTestFakeButtonEvent(d, uint.Parse(w[++i]), true, IntPtr.Zero); break;
+				case "mouseup": ControlTests.XTestFakeButtonEvent(d, uint.Parse(w[++i]), false, IntPtr.Zero); break;
+				case "keydown": key(w[++i], true); break;
+				case "keyup": key(w[++i], false); break;
+				case "key": key(w[++i], true); key(w[i], false); break;
+			}
+			ControlTests.XSync(d, false);
+			for (int k = 0; k < 10; k++) { Application.DoEvents(); Thread.Sleep(5); }
 		}
 		for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(5); }
 	}

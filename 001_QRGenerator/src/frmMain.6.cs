@@ -327,26 +327,33 @@ namespace QRGenerator
 				}
 				worker.IsStop = true;
 
-				ShowErrorMessage("ファイル出力に失敗しました(" + e.ExitCode.ToString() + ")\n" +
-					(activeTab == EnumTab.QR ? this.GetQRErrorMessage(FullExitCode<EnumErrorQR>(e.ExitCode)) + "\n" :
-					activeTab == EnumTab.GS1DataBar ? this.GetGS1ErrorMessage(FullExitCode<EnumErrorGS1>(e.ExitCode)) + "\n" :
-					activeTab == EnumTab.Jan ? this.GetJanErrorMessage(FullExitCode<EnumErrorJan>(e.ExitCode)) + "\n" : "") +
+				int exitCode = activeTab == EnumTab.QR ? FullExitCode<EnumErrorQR>(e.ExitCode) :
+					activeTab == EnumTab.GS1DataBar ? FullExitCode<EnumErrorGS1>(e.ExitCode) :
+					activeTab == EnumTab.Jan ? FullExitCode<EnumErrorJan>(e.ExitCode) : e.ExitCode;
+				ShowErrorMessage("ファイル出力に失敗しました(" + exitCode.ToString() + ")\n" +
+					(activeTab == EnumTab.QR ? this.GetQRErrorMessage(exitCode) + "\n" :
+					activeTab == EnumTab.GS1DataBar ? this.GetGS1ErrorMessage(exitCode) + "\n" :
+					activeTab == EnumTab.Jan ? this.GetJanErrorMessage(exitCode) + "\n" : "") +
 					e.Index.ToString() + "行目データ\n" + e.ExportPath);
 			}
 		}
 
 
 		/// <summary>
-		/// Linux passes on only the low 8 bits of an exit code (2060 arrives as 12): the code is
-		/// taken back as the first error value with those bits.
+		/// 終了コード復元（Linuxでは終了コードの下位8ビットのみ渡される：2060は12になる）
+		/// 下位8ビットが一致するエラー値のうち最大のもの（データのエラー：2050と2では2050）を返します。
 		/// </summary>
+		/// <param name="code">プロセスの終了コード</param>
+		/// <returns>エラー値</returns>
 		private static int FullExitCode<T>(int code)
 		{
+			if (Environment.OSVersion.Platform != PlatformID.Unix) return code;
+			int full = code;
 			foreach (int value in Enum.GetValues(typeof(T)))
 			{
-				if ((value & 0xFF) == code) return value;
+				if ((value & 0xFF) == code) full = value;
 			}
-			return code;
+			return full;
 		}
 
 		/// <summary>

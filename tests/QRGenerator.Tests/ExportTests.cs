@@ -150,10 +150,11 @@ public class ExportTests : IDisposable
     {
         Ctl<RadioButton>(f, "rdoJanFileTypePng").Checked = true;
         Ctl<CheckBox>(f, "chkJanAutoFileName").Checked = true;
-        Run("tabJan", "Jan", Csv("490123456789", "49O1234S6789"));
-        // The generator's failure is reported from its worker thread.
+        Run("tabJan", "Jan", Csv("490123456789", "4901234567"));
+        // The generator's failure is reported from its worker thread, with the code it exited with
+        // (2050, wrong length, though Linux hands on only its low 8 bits, as for 2, parameter).
         for (int i = 0; i < 100 && !messages.Any(m => m.Contains("2行目データ")); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-        Assert.Contains(messages, m => m.Contains("データの指定が不正です\n2行目データ"));
+        Assert.Contains(messages, m => m.StartsWith("ファイル出力に失敗しました(2050)\nデータの長さが不正です\n2行目データ"));
 
         Ctl<CheckBox>(f, "chkJanAutoFileName").Checked = false;
         Ctl<RNumTextBox>(f, "txtJanColumnFileName").DataValue = 2;

@@ -309,6 +309,20 @@ namespace CustomClass.Excel
 		/// <returns>生成したオブジェクト</returns>
 		private static object CreateObject(string progId, string server_name)
 		{
+			// A null or empty server name means a local lookup, which returns null for an unknown
+			// ProgID. A remote lookup throws instead.
+			if ((server_name == null)
+				|| (server_name.Length == 0))
+			{
+				try
+				{
+					return Microsoft.VisualBasic.Interaction.CreateObject(progId, server_name);
+				}
+				catch (Exception)
+				{
+					return null;
+				}
+			}
 			return Microsoft.VisualBasic.Interaction.CreateObject(progId, server_name);
 		}
 		#endregion static member

@@ -22,6 +22,7 @@ namespace LabelLayout
 		private PropertyGrid grid = new PropertyGrid();
 		private PrintDocument printDoc = new PrintDocument();
 		private ToolStripStatusLabel status = new ToolStripStatusLabel();
+		private bool checkAfterLoad;
 
 		[STAThread]
 		public static void Main(string[] args)
@@ -59,6 +60,8 @@ namespace LabelLayout
 			{
 				this.status.Text = count + " rows" + (done ? "" : "...");
 				this.paper.Invalidate();
+				// The data check reads the rows this load fills: it starts once they are all read.
+				if (done && this.checkAfterLoad) { this.checkAfterLoad = false; this.paper.PreviewVerifyBarcodes(); }
 			});
 			this.paper.CompletedCheckBarcodeThread += (s) => this.BeginInvoke((MethodInvoker)delegate { this.status.Text = "Data check done"; });
 
@@ -98,7 +101,7 @@ namespace LabelLayout
 			Item(menu, "&View", "Preview &page", Keys.Control | Keys.W, (s, e) => Preview(RGraphPaperPanel.EnumDispMode.PreviewPaper));
 			Item(menu, "&View", "&Next", Keys.PageDown, (s, e) => this.paper.PreviewFirstNum++);
 			Item(menu, "&View", "P&revious", Keys.PageUp, (s, e) => this.paper.PreviewFirstNum = Math.Max(1, this.paper.PreviewFirstNum - 1));
-			Item(menu, "&View", "Data &check", Keys.Control | Keys.J, (s, e) => this.paper.PreviewVerifyBarcodes());
+			Item(menu, "&View", "Data &check", Keys.Control | Keys.J, (s, e) => { this.checkAfterLoad = true; LoadRows(); });
 			StatusStrip bar = new StatusStrip();
 			bar.Items.Add(this.status);
 
@@ -190,7 +193,8 @@ namespace LabelLayout
 		/// <summary>Chooses the data file, its sheet (Excel) and the rows to merge.</summary>
 		private void ChooseData(string path)
 		{
-			if (path == null)
+			bool ask = path == null;
+			if (ask)
 			{
 				using (OpenFileDialog dlg = new OpenFileDialog())
 				{
@@ -198,14 +202,18 @@ namespace LabelLayout
 					if (dlg.ShowDialog(this) != DialogResult.OK) { return; }
 					path = dlg.FileName;
 				}
-				if (RFileRead.CheckExtension(path) == RFileRead.EnumFileTypes.Excel)
+			}
+			// A workbook's first sheet, which the dialog offers first.
+			if (RFileRead.CheckExtension(path) == RFileRead.EnumFileTypes.Excel)
+			{
+				using (RFileRead rf = new RFileRead())
 				{
-					using (RFileRead rf = new RFileRead())
-					{
-						string sheets = string.Join(",", rf.GetExcelSheetsName(path));
-						this.paper.SheetName = Interaction.InputBox("Sheet (" + sheets + ")", "Sheet", sheets.Split(',')[0]);
-					}
+					string sheets = string.Join(",", rf.GetExcelSheetsName(path));
+					this.paper.SheetName = ask ? Interaction.InputBox("Sheet (" + sheets + ")", "Sheet", sheets.Split(',')[0]) : sheets.Split(',')[0];
 				}
+			}
+			if (ask)
+			{
 				string[] rows = Interaction.InputBox("First row, last row (0 = to the end)", "Rows",
 					this.paper.DataStartRow + "," + this.paper.DataEndRow).Split(',');
 				if (rows.Length == 2)
@@ -218,10 +226,16 @@ namespace LabelLayout
 			this.status.Text = "Data: " + Path.GetFileName(path) + " " + this.paper.SheetName;
 		}
 
-		private void Preview(RGraphPaperPanel.EnumDispMode mode)
+		/// <summary>Reads the merge rows on the panel's load thread, as the preview does.</summary>
+		private void LoadRows()
 		{
 			this.paper.LoadData(true, out int direct);
 			this.paper.CallLoadDataThread(true);
+		}
+
+		private void Preview(RGraphPaperPanel.EnumDispMode mode)
+		{
+			LoadRows();
 			this.paper.PreviewFirstNum = 1;
 			this.paper.Mode = mode;
 		}

@@ -203,8 +203,6 @@ public class ControlTests
 		// Mono shapes the label by the Region its first paint sets only from the next paint on.
 		Run(new Control[] { corner, button, panel }, () => corner.Invalidate(), () =>
 		{
-			using (Bitmap shot = Capture(corner.Parent))
-			{ shot.Save(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "paint.png")); }
 			using (Bitmap c = Capture(corner))
 			{
 				Assert.Equal(Color.Gray.ToArgb(), c.GetPixel(0, 0).ToArgb());    // outside the rounded corner

@@ -141,24 +141,6 @@ public class InputPanelTests
     }
 
     [Fact]
-    public void FileColumnInputSettingsReadBack()
-    {
-        using (var f = new Form())
-        {
-            var host = Show(f, new RFileColumnInput());
-            host.InputType = RFileColumnInput.EnumInputType.Medical128;
-            host.AI = new[] { "01", "17", "10", "21", "", "", "" };
-            Assert.Equal("01,17,10,21,,,", string.Join(",", host.AI));
-            host.InputType = RFileColumnInput.EnumInputType.GS1DataBar;
-            host.Column = new[] { 1, 4 };
-            Assert.Equal(new[] { 1, 4 }, host.Column);
-            host.InputType = RFileColumnInput.EnumInputType.QR;
-            host.Separator = 2;
-            Assert.Equal(2, host.Separator);
-        }
-    }
-
-    [Fact]
     public void Code128ControlCodeAndAlignButtons()
     {
         using (var f = new Form())

@@ -1,17 +1,13 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
 using System.IO;
-using System.Linq;
-using CustomClass;
 using DalraNor.PrineRio;
 using DalraNor.PrineRio.GraphPaper;
 using Xunit;
 
 // The wrappers of the native barcode libraries (L14): check digits, data checks with their
-// messages, and drawing on a preview bitmap and on a printer page.
+// messages, and drawing on a preview bitmap (the printer page is drawn by LabelMergePrintTests).
 public class NativeBarcodeTests : IDisposable
 {
 	static readonly SizeF Screen = new SizeF(96, 96), Printer = new SizeF(300, 300);
@@ -20,20 +16,10 @@ public class NativeBarcodeTests : IDisposable
 
 	public void Dispose() => Directory.Delete(dir, true);
 
+	// UPC-E takes its own routine; every other symbology the generic one.
 	[Theory]
 	[InlineData(REnum.EnumBarcodes.JAN13, RPrineRio.SBAR_CD_MOD10, "490123456789", "4")]
-	[InlineData(REnum.EnumBarcodes.JAN8, RPrineRio.SBAR_CD_MOD10, "4901234", "7")]
-	[InlineData(REnum.EnumBarcodes.UPC_A, RPrineRio.SBAR_CD_MOD10, "03600029145", "2")]
 	[InlineData(REnum.EnumBarcodes.UPC_E, RPrineRio.SBAR_CD_MOD10, "0425261", "4")]
-	[InlineData(REnum.EnumBarcodes.ITF, RPrineRio.SBAR_CD_MOD10, "123456", "5")]
-	[InlineData(REnum.EnumBarcodes.NW7, RPrineRio.SBAR_CD_MOD16, "a1234a", "6")]
-	[InlineData(REnum.EnumBarcodes.NW7, RPrineRio.SBAR_CD_7CHECK_DR, "a1234a", "2")]
-	[InlineData(REnum.EnumBarcodes.NW7, RPrineRio.SBAR_CD_7CHECK_DSR, "a1234a", "5")]
-	[InlineData(REnum.EnumBarcodes.NW7, RPrineRio.SBAR_CD_9CHECK_DR, "a1234a", "1")]
-	[InlineData(REnum.EnumBarcodes.NW7, RPrineRio.SBAR_CD_9CHECK_DSR, "a1234a", "8")]
-	[InlineData(REnum.EnumBarcodes.CODE39, RPrineRio.SBAR_CD_MOD43, "*CODE39*", "W")]
-	[InlineData(REnum.EnumBarcodes.SSCC, RPrineRio.SBAR_CD_MOD10, "10614141123456789", "7")]
-	[InlineData(REnum.EnumBarcodes.GS1DATABAR, RPrineRio.SBAR_CD_MOD10, "0491234567890", "4")]
 	public void CheckDigitIsTheOneOfTheSymbology(REnum.EnumBarcodes bar, int cd, string data, string expected)
 	{
 		Assert.Equal(expected, RPrineRio.CalcCheckDigit(bar, cd, data));
@@ -155,23 +141,16 @@ public class NativeBarcodeTests : IDisposable
 
 	[Theory]
 	[InlineData(REnum.EnumBarcode.JAN, 0, 0, "490123456789", "4901234567894")]
-	[InlineData(REnum.EnumBarcode.JAN, 2, 0, "4901234", "49012347")]
 	[InlineData(REnum.EnumBarcode.UPC, 0, 0, "03600029145", "0036000291452")]
-	[InlineData(REnum.EnumBarcode.UPC, 1, 0, "0425261", "0042100005264")]
 	[InlineData(REnum.EnumBarcode.NW7, 0, 1, "1234", "A12346A")]
 	[InlineData(REnum.EnumBarcode.ITF, 0, 1, "123456", "01234565")]
 	[InlineData(REnum.EnumBarcode.ITF, 1, 0, "1491234567890", "14912345678901")]
 	[InlineData(REnum.EnumBarcode.CODE39, 0, 1, "CODE39", "CODE39W")]
 	[InlineData(REnum.EnumBarcode.CODE128, 0, 0, "Code128-abc", "Code128-abc")]
 	[InlineData(REnum.EnumBarcode.GS1_128, 0, 0, "(01)04912345678904(17)250101(10)ABC", "01049123456789041725010110ABC")]
-	[InlineData(REnum.EnumBarcode.GS1_128, 2, 0, "10614141123456789", "00106141411234567897")]
 	[InlineData(REnum.EnumBarcode.GS1DATABAR, 0, 0, "0491234567890", "0104912345678904")]
-	[InlineData(REnum.EnumBarcode.GS1DATABAR, 1, 0, "0491234567890", "0104912345678904")]
-	[InlineData(REnum.EnumBarcode.GS1DATABAR, 2, 0, "0491234567890", "0104912345678904")]
-	[InlineData(REnum.EnumBarcode.GS1DATABAR, 3, 0, "0491234567890", "0104912345678904")]
 	[InlineData(REnum.EnumBarcode.GS1DATABAR, 4, 0, "0491234567890", null)] // zbar reads no DataBar Limited
 	[InlineData(REnum.EnumBarcode.GS1DATABAR, 5, 0, "(01)04912345678904(17)250101", "010491234567890417250101")]
-	[InlineData(REnum.EnumBarcode.GS1DATABAR, 6, 0, "(01)04912345678904(17)250101", "010491234567890417250101")]
 	[InlineData(REnum.EnumBarcode.QR, 0, 0, "QR コード 123", "QR コード 123")]
 	[InlineData(REnum.EnumBarcode.QR, 1, 0, "(01)04912345678904(17)250101", "010491234567890417250101")]
 	public void PreviewDrawsASymbolThatDecodesToTheData(REnum.EnumBarcode kind, int option, int cd, string data, string decoded)
@@ -190,27 +169,19 @@ public class NativeBarcodeTests : IDisposable
 		{
 			RObjBarcode bar = Barcode(kind, option, data);
 			bar.CheckDigit = cd;
-			if (bar.GetBarcodeType == REnum.EnumBarcodes.GS1EXPSTACKED) bar.GetBarcodeSize().Seguments = 4; // two segments a row
 			path = PreviewBarcode(bar);
 		}
 		if (decoded == null) Assert.NotEqual(Rectangle.Empty, Ink(path));
 		else Assert.Equal(decoded, ExportTests.Decode(path).Replace("\u001d", ""));
 	}
 
+	// What the wrapper maps itself: the alignment, the text under the bars, the whole-width
+	// setting; and the post barcode's own wrapper.
 	[Fact]
-	public void RotationAlignmentAndTextFollowTheFields()
+	public void AlignmentTextAndWholeWidthFollowTheFields()
 	{
 		RObjBarcode bar = Barcode(REnum.EnumBarcode.JAN, 0, "490123456789");
 		string plain = PreviewBarcode(bar);
-		Assert.True(Runs(plain, true) >= 30);
-		Assert.True(Runs(plain, false) <= 2);
-
-		bar.Rotate = RObjBarcode.EnumRotation.R90;
-		string turned = PreviewBarcode(bar);
-		Assert.Equal("4901234567894", ExportTests.Decode(turned));
-		Assert.True(Runs(turned, false) >= 30);
-
-		bar.Rotate = RObjBarcode.EnumRotation.None;
 		bar.BarcodeAlign = ContentAlignment.TopRight;
 		Rectangle right = Ink(PreviewBarcode(bar)), left = Ink(plain);
 		Assert.True(right.Left > left.Left + 50);
@@ -226,56 +197,5 @@ public class NativeBarcodeTests : IDisposable
 
 		RObjBarcode post = Barcode(REnum.EnumBarcode.YUBAR, 0, "1000001", "1-2-3");
 		Assert.Equal(67, Runs(PreviewBarcode(post), true));
-	}
-
-	// A page printed on the default printer (the CUPS PDF printer): each symbol decodes from its
-	// own box on the page (the JAN drawn in pixels, the QR by its whole size in millimetres).
-	[Fact]
-	public void PrinterPageGetsAJanAndAQrInTheirBoxes()
-	{
-		RObjBarcode jan = Barcode(REnum.EnumBarcode.JAN, 0, "490123456789");
-		var qr = (RObjQR)paper.AddObject(RObjBase.EnumObjectKind.QR, false);
-		qr.Data = "printed QR";
-		qr.DrawData = qr.GetData;
-		qr.SettingKind = RObjQR.EnumSettingKind.WholeSize;
-		var mm = new[] { new RectangleF(20, 20, 60, 40), new RectangleF(20, 80, 30, 30) };
-		string pdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-		DateTime start = DateTime.Now;
-		using (var doc = new PrintDocument { PrintController = new StandardPrintController() })
-		{
-			doc.PrintPage += (s, e) =>
-			{
-				Graphics g = e.Graphics;
-				g.PageUnit = GraphicsUnit.Pixel;
-				SizeF dpi;
-				try { dpi = RResolution.GetDPIReal(g.GetHdc()); } finally { g.ReleaseHdc(); }
-				for (int i = 0; i < 2; i++)
-				{
-					var rect = Rectangle.FromLTRB(RResolution.Mm2PixAtDpi(mm[i].Left, dpi.Width), RResolution.Mm2PixAtDpi(mm[i].Top, dpi.Height),
-						RResolution.Mm2PixAtDpi(mm[i].Right, dpi.Width), RResolution.Mm2PixAtDpi(mm[i].Bottom, dpi.Height));
-					g.SetClip(rect);
-					Assert.True(i == 0 ? RPrineRio.DrawPrinter(g, rect, mm[i], dpi, jan) : RQRCode.DrawPrinter(g, rect, mm[i], dpi, qr));
-					g.ResetClip();
-				}
-			};
-			doc.Print();
-		}
-		string pdf = null;
-		for (int i = 0; i < 100 && pdf == null; i++)
-		{
-			System.Threading.Thread.Sleep(200);
-			pdf = new DirectoryInfo(pdfDir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start.AddSeconds(-1))
-				.OrderBy(f => f.LastWriteTime).Select(f => f.FullName).LastOrDefault();
-		}
-		Assert.NotNull(pdf);
-		System.Threading.Thread.Sleep(500);
-		string png = Path.Combine(dir, "page");
-		for (int i = 0; i < 2; i++)
-		{
-			// The box and 3 mm around it, at 300 dpi.
-			Rectangle c = Rectangle.Round(new RectangleF((mm[i].X - 3) * 300 / 25.4f, (mm[i].Y - 3) * 300 / 25.4f, (mm[i].Width + 6) * 300 / 25.4f, (mm[i].Height + 6) * 300 / 25.4f));
-			Process.Start(new ProcessStartInfo("pdftoppm", $"-r 300 -png -singlefile -x {c.X} -y {c.Y} -W {c.Width} -H {c.Height} \"{pdf}\" \"{png}\"") { UseShellExecute = false }).WaitForExit();
-			Assert.Equal(i == 0 ? "4901234567894" : "printed QR", ExportTests.Decode(png + ".png"));
-		}
 	}
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QRGenerator
@@ -7,12 +6,8 @@ namespace QRGenerator
     /// <summary>
     /// Excelのシート選択
     /// </summary>
-    public class frmLabelXlsSheets : Form
+    public partial class frmLabelXlsSheets : Form
     {
-        private ListBox lstSheet;
-        private Button btnOk;
-        private Button btnCancel;
-
         /// <summary>
         /// 選択されたシート名
         /// </summary>
@@ -20,30 +15,7 @@ namespace QRGenerator
 
         public frmLabelXlsSheets()
         {
-            lstSheet = new ListBox();
-            btnOk = new Button();
-            btnCancel = new Button();
-            lstSheet.Location = new Point(8, 8);
-            lstSheet.Size = new Size(264, 184);
-            lstSheet.DoubleClick += new System.EventHandler(lstSheet_DoubleClick);
-            btnOk.Location = new Point(116, 200);
-            btnOk.Size = new Size(75, 23);
-            btnOk.Text = "OK";
-            btnOk.DialogResult = DialogResult.OK;
-            btnCancel.Location = new Point(197, 200);
-            btnCancel.Size = new Size(75, 23);
-            btnCancel.Text = "キャンセル";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            Controls.AddRange(new Control[] { lstSheet, btnOk, btnCancel });
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
-            ClientSize = new Size(280, 231);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = "シートの選択";
+            InitializeComponent();
         }
 
         /// <summary>
@@ -58,11 +30,6 @@ namespace QRGenerator
             {
                 lstSheet.SelectedIndex = 0;
             }
-        }
-
-        private void lstSheet_DoubleClick(object sender, System.EventArgs e)
-        {
-            DialogResult = DialogResult.OK;
         }
     }
 }

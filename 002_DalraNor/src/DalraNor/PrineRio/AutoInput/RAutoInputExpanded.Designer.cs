@@ -10,6 +10,7 @@ namespace DalraNor.PrineRio.AutoInput
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
         /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -21,6 +22,9 @@ namespace DalraNor.PrineRio.AutoInput
 
         #region コンポーネント デザイナで生成されたコード
 
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。
+        /// </summary>
         private void InitializeComponent()
         {
             this.autoNum = new DalraNor.PrineRio.AutoInput.RAutoInputNum();

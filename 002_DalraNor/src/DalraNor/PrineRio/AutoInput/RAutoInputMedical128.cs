@@ -8,18 +8,40 @@ namespace DalraNor.PrineRio.AutoInput
 	public class RAutoInputMedical128 : RAutoInputNum, IAutoInputBarcode
 	{
 		/// <summary>
-		/// EnumMedical128Ops: VER2 verifies as medical GS1-128, VER3 as GS1-128 (auto).
+		/// バーコードのオプション情報を出力（EnumMedical128Ops）
+		/// VER2は医療用GS1-128、VER3はGS1-128(自動)として検査する
 		/// </summary>
 		public int BarcodeOption { get; set; }
+		/// <summary>
+		/// チェックデジットを出力
+		/// (1で固定。設定値は無視する)
+		/// </summary>
 		public int CheckDigit { get { return 1; } set { } }
+		/// <summary>
+		/// スタートコードを出力
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public int StartCode { get { return -1; } set { } }
+		/// <summary>
+		/// 終了コードを出力
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public int StopCode { get { return -1; } set { } }
+		/// <summary>
+		/// CODE128用
+		/// バーコードの切り替え情報
+		/// </summary>
 		public virtual int Seguments { get { return 0; } set { } }
+		/// <summary>
+		/// データ２
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public virtual string Data2 { get { return ""; } set { } }
 
 		/// <summary>
-		/// Only the first code of the run is verified. Return codes 0, -304 and -305 pass; any
-		/// other code throws with the library's message.
+		/// 入力情報のチェック
+		/// 連番の最初のコードだけを検査する。戻り値が0、-304、-305のときは通し、
+		/// それ以外はライブラリのメッセージで例外を発行する。そのあと終了番号を検査する。
 		/// </summary>
 		public new void VerifyInputData()
 		{

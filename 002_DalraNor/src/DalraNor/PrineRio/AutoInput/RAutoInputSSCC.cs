@@ -7,22 +7,50 @@ namespace DalraNor.PrineRio.AutoInput
 	/// </summary>
 	public class RAutoInputSSCC : RAutoInputNum, IAutoInputBarcode
 	{
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
 		public RAutoInputSSCC()
 		{
 			// Five serial digits by default, as for ITF-14.
 			this.Format = 5;
 		}
 
+		/// <summary>
+		/// バーコードのオプション情報を出力
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public int BarcodeOption { get { return -1; } set { } }
+		/// <summary>
+		/// チェックデジットを出力
+		/// (2で固定。設定値は無視する)
+		/// </summary>
 		public int CheckDigit { get { return 2; } set { } }
+		/// <summary>
+		/// スタートコードを出力
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public int StartCode { get { return -1; } set { } }
+		/// <summary>
+		/// 終了コードを出力
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public int StopCode { get { return -1; } set { } }
+		/// <summary>
+		/// CODE128用
+		/// バーコードの切り替え情報
+		/// </summary>
 		public virtual int Seguments { get { return 0; } set { } }
+		/// <summary>
+		/// データ２
+		/// (このバーコードには含まれないのでダミーデータ)
+		/// </summary>
 		public virtual string Data2 { get { return ""; } set { } }
 
 		/// <summary>
-		/// The prefix plus the zero-padded start, and plus the end, must be 17 digits; the check
-		/// digit is the eighteenth. Only the first code is verified, with "(00)" before it.
+		/// 入力情報のチェック
+		/// 先頭文字に0詰めの開始番号、終了番号を付けたものがそれぞれ17桁であること
+		/// (18桁目はチェックデジット)。最初のコードだけを先頭に"(00)"を付けて検査する。
 		/// </summary>
 		public new void VerifyInputData()
 		{

@@ -3,31 +3,44 @@ using System.ComponentModel;
 
 namespace DalraNor.PrineRio.BarcodeInput
 {
+    /// <summary>
+    /// 医療用GS1-128入力コントロールクラス
+    /// </summary>
     public class RBarcodeInputMedical128 : System.Windows.Forms.UserControl, IBarcodeInput
     {
+        /// <summary>バージョン</summary>
         [Browsable(false)]
         public string Version { get { return version; } }
+        /// <summary>バージョン</summary>
         const string version = "1.00";
 
         #region プロパティ
 
         /// <summary>
-        /// EnumMedical128Ops: VER2 verifies as medical GS1-128, VER3 as GS1-128 (auto).
+        /// バーコードオプション（EnumMedical128Ops）
+        /// VER2は医療用GS1-128、VER3はGS1-128(自動)として検査する
         /// </summary>
         [Browsable(false)]
         public int BarcodeOption { get; set; }
+        /// <summary>チェックディジット（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public int CheckDigit { get { return -1; } set { } }
+        /// <summary>スタートコード（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public int StartCode { get { return -1; } set { } }
+        /// <summary>ストップコード（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public int StopCode { get { return -1; } set { } }
+        /// <summary>セグメント（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public virtual int Seguments { get { return 0; } set { } }
+        /// <summary>データ入力長さ（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public virtual int DataInputLength { get { return 0; } set { } }
+        /// <summary>データ その１</summary>
         [Browsable(false)]
         public virtual string Data1 { get { return txtData.Text; } set { txtData.Text = value; } }
+        /// <summary>データ その２（医療用GS1-128では使用しない）</summary>
         [Browsable(false)]
         public virtual string Data2 { get { return ""; } set { } }
 
@@ -35,24 +48,38 @@ namespace DalraNor.PrineRio.BarcodeInput
 
         #region 内部変数
 
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
         private System.ComponentModel.IContainer components;
         private CustomComponent.RTextBox txtData;
         private CustomComponent.RGradientButton btnClear;
 
         #endregion
 
+        /// <summary>
+        /// コンストラクタ
+        /// 入力できる文字数をRPrineRio.DATA_MAX_MEDICAL128にする
+        /// </summary>
         public RBarcodeInputMedical128()
         {
             InitializeComponent();
             txtData.MaxLength = RPrineRio.DATA_MAX_MEDICAL128;
         }
 
+        /// <summary>
+        /// クリアボタンの処理
+        /// </summary>
         private void btnClear_Click(object sender, System.EventArgs e)
         {
             txtData.Text = "";
             txtData.Focus();
         }
 
+        /// <summary>
+        /// 入力したバーコードのデータチェック
+        /// エラーがあった場合はExceptionをスローする。
+        /// </summary>
         public void VerifyInputData()
         {
             string msg;
@@ -66,6 +93,10 @@ namespace DalraNor.PrineRio.BarcodeInput
             }
         }
 
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
         protected override void Dispose( bool disposing )
         {
             if( disposing )
@@ -78,6 +109,9 @@ namespace DalraNor.PrineRio.BarcodeInput
             base.Dispose( disposing );
         }
 
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。
+        /// </summary>
         private void InitializeComponent()
         { 
             this.txtData = new CustomComponent.RTextBox();

@@ -917,10 +917,10 @@ Public Class Font
         Me.rg = rg
     End Sub
 
-    ' Read as whole points (an Integer, the type RFont unboxes), set from any number.
+    ' Read as points in a Double, as Excel gives it; set from any number.
     Public Property Size As Object
         Get
-            Return CInt(Math.Round(rg.StyleAt.GetFont(rg.Ws.Wb.Book).FontHeightInPoints))
+            Return rg.StyleAt.GetFont(rg.Ws.Wb.Book).FontHeightInPoints
         End Get
         Set(v As Object)
             Dim book = rg.Ws.Wb.Book

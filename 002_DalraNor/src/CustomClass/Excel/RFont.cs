@@ -44,7 +44,7 @@ namespace CustomClass.Excel
                     // The call is late-bound through reflection, so no interop assembly is needed.
                     // Any failure, including an unexpected return type, reaches the caller only as
                     // the fixed message.
-                    result = (int)font.GetType().InvokeMember("Size", BindingFlags.GetProperty, null, font, null);
+                    result = Convert.ToSingle(font.GetType().InvokeMember("Size", BindingFlags.GetProperty, null, font, null));
                 }
                 catch
                 {

@@ -632,17 +632,20 @@ namespace CustomClass.Excel
                 }
                 else
                 {
-                    // Other versions get the same first five values followed by eleven
-                    // Type.Missing, sixteen positional arguments in all.
+                    // Other versions take sixteen positional arguments: Password, DrawingObjects,
+                    // Contents, Scenarios, UserInterfaceOnly, AllowFormattingCells,
+                    // AllowFormattingColumns, then the rest as Type.Missing.
                     object[] param = new object[16];            // 引数用意
 
-                    param[0] = password;    // パスワード
-                    param[1] = true;        // 図に使用できる
-                    param[2] = true;        // セルの書式設定ができる
-                    param[3] = true;        // 列幅の変更ができる
-                    param[4] = false;       // ロックされているセルの選択ができない
+                    param[0] = password;        // パスワード
+                    param[1] = true;            // 図に使用できる
+                    param[2] = Type.Missing;    // Contents
+                    param[3] = Type.Missing;    // Scenarios
+                    param[4] = Type.Missing;    // UserInterfaceOnly
+                    param[5] = true;            // セルの書式設定ができる
+                    param[6] = true;            // 列幅の変更ができる
 
-                    for (int i = 5; i < 16; i++)
+                    for (int i = 7; i < 16; i++)
                     {
                         param[i] = Type.Missing;
                     }

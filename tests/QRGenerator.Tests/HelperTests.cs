@@ -32,6 +32,7 @@ public class HelperTests
 	// headerRow, header, startRow, fieldMax, readMax: expected lines (lines of the file by number)
 	[InlineData(".csv", 1, false, 2, 5, 2, "品名,数量,備考,,|2|3")]
 	[InlineData(".csv", 0, false, 3, 0, 0, "3|4")]
+	[InlineData(".csv", 1, false, 3, 0, 0, "品名,数量,備考|3|4")]
 	[InlineData(".csv", 0, true, 2, 5, 1, "列1,列2,列3,列4,列5|2")]
 	[InlineData(".txt", 0, true, 1, 0, 0, "列1\t列2\t列3\t列4|1|2|3|4")]
 	public void FileRead_ShiftJisCsvAndTxtOptions(string ext, int headerRow, bool header, int startRow, int fieldMax, int readMax, string expected)

@@ -184,10 +184,10 @@ namespace CustomClass
                             {
                                 // Pads or cuts the header to fieldMax fields. Example: fields a
                                 // and b with fieldMax 4 give a, b and two empty names; with
-                                // fieldMax 0 or 1 only the first name is kept.
+                                // fieldMax 1 only the first name is kept, and 0 keeps every name.
                                 headerTemp = list[0];
                                 // フィールド数までにある空フィールド名を作って挿入する
-                                for (int c = 1; c < fieldMax; c++)
+                                for (int c = 1; c < (fieldMax > 0 ? fieldMax : list.Count); c++)
                                 {
                                     if (c >= list.Count)
                                     {

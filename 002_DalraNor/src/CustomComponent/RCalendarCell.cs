@@ -133,7 +133,7 @@ namespace CustomComponent
             // control.
             RCalendarEditingControl ctl = this.DataGridView.EditingControl as RCalendarEditingControl;
             // The format is set before the value because SetValue applies the stored format.
-            ctl.SetCustomFormat = "yyyy/MM/dd";
+            ctl.SetCustomFormat = this.CustomFormat;
             ctl.SetValue(this.Value);
         }
 

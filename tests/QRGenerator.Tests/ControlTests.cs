@@ -308,6 +308,9 @@ public class ControlTests
 				RNumTextBoxCell cell = (RNumTextBoxCell)grid[2, 0];
 				cell.DataValue = 1234;
 				Assert.Equal("999.99", cell.Value);
+				cell.IsValueVerify = false;
+				cell.DataValue = 1234;
+				Assert.Equal("1234", cell.Value);
 			});
 	}
 }

@@ -413,8 +413,9 @@ namespace CustomComponent
             // 入力値チェックを行わない
             if( !IsValueVerify )
             {
-                // When verification is off, Value is left unchanged and the assigned number is
-                // neither clamped nor formatted.
+                // When verification is off, Value takes the assigned number as plain text, neither
+                // clamped nor formatted.
+                this.Value = dataValue.ToString();
                 return;
             }
 

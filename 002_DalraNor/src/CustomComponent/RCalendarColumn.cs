@@ -59,7 +59,7 @@ namespace CustomComponent
             set
             {
                 // テンプレートセルがnull、または、CalendarCellから派生されているか？
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RCalendarCell)))
+                if (value != null && !typeof(RCalendarCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("CalendarCellクラスではありません");
                 }

@@ -197,7 +197,7 @@ namespace CustomComponent
             set
             {
                 // RNumTextBoxCell以外セットしようとしたら、例外をスローする
-                if ((value != null) && !(value.GetType().IsAssignableFrom(typeof(RNumTextBoxCell))))
+                if ((value != null) && !typeof(RNumTextBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("RNumTextBoxCellクラスではありません");
                 }

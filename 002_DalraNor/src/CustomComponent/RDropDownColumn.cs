@@ -37,7 +37,7 @@ namespace CustomComponent
             set
             {
                 // RDropDownCell派生以外はとおさない
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RDropDownCell)))
+                if (value != null && !typeof(RDropDownCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new System.InvalidCastException("DropDownListCellクラスではありません");
                 }

@@ -21,9 +21,8 @@ namespace CustomComponent
             get { return base.CellTemplate; }
             set
             {
-                // Null passes. Otherwise the type must be RRPopupBoxCell or one of its base types,
-                // so a class derived from RRPopupBoxCell throws.
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RRPopupBoxCell)))
+                // Null passes. Otherwise the type must be RRPopupBoxCell or a class derived from it.
+                if (value != null && !typeof(RRPopupBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("RRPopupBoxCellクラスではありません");
                 }

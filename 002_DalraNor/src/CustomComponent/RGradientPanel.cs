@@ -392,10 +392,10 @@ namespace CustomComponent
 			Raised      = (RaisedInner | RaisedOuter),
 			Etched      = (RaisedInner | SunkenOuter),
 			SunkenInner = 0x0008,
-			Bump        = (SunkenOuter | RaisedInner),
+			Bump        = (RaisedOuter | SunkenInner),
 			Sunken      = (SunkenInner | SunkenOuter),
 			Adjust      = 0x2000,
-			Flat        = (Adjust | 0x000A)
+			Flat        = (0x4000 | 0x000A)
 		}
 
 		/// <summary>

@@ -91,6 +91,24 @@ public class LabelLayoutTests : IDisposable
 			Rectangle p = ((RObjBase)paper.Objects[5]).ClientRectangle;
 			Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(p.Left + p.Width / 2, p.Top + p.Height / 2).ToArgb());
 		}
+		// Two bottom-aligned lines with a gap stand one above the other: the rows of dark text
+		// pixels span more than twice one line's.
+		var text = (RObjText)paper.Objects[0];
+		text.UseData = RObjBase.EnumUseData.DirectData;
+		text.TextAlign = ContentAlignment.BottomLeft;
+		text.LineSpace = 1;
+		Rectangle inside = Rectangle.Inflate(text.ClientRectangle, -2, -2);
+		Func<string, int> textHeight = data =>
+		{
+			text.Data = data;
+			using (Bitmap bmp = Draw(paper))
+			{
+				int[] rows = Enumerable.Range(inside.Top, inside.Height)
+					.Where(y => Enumerable.Range(inside.Left, inside.Width).Any(x => bmp.GetPixel(x, y).R < 128)).ToArray();
+				return rows.Last() - rows.First() + 1;
+			}
+		};
+		Assert.True(textHeight("A\r\nB") > 2 * textHeight("A"));
 	}
 
 	[Theory]

@@ -729,7 +729,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					}
 					else
 					{
-						g.DrawString(strings[i], font, sb, r, sf);
+						g.DrawString(strings[i], font, sb, wkr, sf);
 					}
 				}
 				// Move down (or right when vertical) for every line, empty ones too, so blank

@@ -182,6 +182,19 @@ public class LabelLayoutTests : IDisposable
 		Assert.Equal(200, paper.RulerV.Rate);
 		Assert.InRange(a.Width, 2 * width - 1, 2 * width + 1);
 		Assert.Equal(new RectangleF(10, 10, 20, 10), a.MMRectangle);
+
+		// The vertical ruler writes its numbers below its margin: ink on two rows running, where
+		// only the 1 px lines of the 10 mm ticks reach.
+		RPanelRuler ruler = paper.RulerV;
+		ruler.Orientation = RPanelRuler.EnumRulerOrientation.Vertical;
+		ruler.RulerMargin = 24;
+		ruler.Size = new Size(24, 400);
+		using (var bmp = new Bitmap(ruler.Width, ruler.Height))
+		{
+			ruler.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+			Func<int, bool> inked = y => Enumerable.Range(0, 8).Any(x => bmp.GetPixel(x, y).ToArgb() != ruler.BackColor.ToArgb());
+			Assert.Contains(Enumerable.Range(0, bmp.Height - 1), y => inked(y) && inked(y + 1));
+		}
 	}
 
 	[Fact]

@@ -384,7 +384,7 @@ namespace DalraNor.PrineRio.GraphPaper
 								{
 									pR.Height = this.ClientRectangle.Bottom - pR.Top;
 								}
-								if (pR.Top >= this.rulerMargin)
+								if (-pR.Right >= this.rulerMargin)
 								{
 									pSF.Alignment = StringAlignment.Center;
 									pSF.LineAlignment = StringAlignment.Center;

@@ -123,12 +123,12 @@ namespace CustomClass
         {
             // Builds names from 列1 to 列n joined by the shared separator. Example: fieldMax 3 gives
             // 列1, 列2 and 列3 with two separators between them; 0 or 1 still gives 列1.
-            string haedString = "列1";
+            string headerString = "列1";
             for (int c = 1; c < fieldMax; c++)
             {
-                haedString = haedString + separator + "列" + Convert.ToString(c + 1);
+                headerString = headerString + separator + "列" + Convert.ToString(c + 1);
             }
-            return haedString;
+            return headerString;
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace CustomClass
         {
             outSheetName = "";
 
-            string haedString;
+            string headerString;
             int c, columnMax;
             int fieldCount = 0;
             int rowLast;
@@ -366,7 +366,7 @@ namespace CustomClass
                             using (RRange cursor = sheet.Cells(startRow, c))
                             {
                                 //ExcelApp列で調べる場合はこの方法の方がいいかも
-                                RRange lasyCell = sheet.Cells(sheet.Rows.Count, c)
+                                RRange lastCell = sheet.Cells(sheet.Rows.Count, c)
                                     .End(RExcelBase.EnumDirection.xlUp);
 
                                 // rowLast starts as startRow + readMax - 1, so startRow 2 and
@@ -374,17 +374,17 @@ namespace CustomClass
                                 // readMax 0 it grows to the lowest filled row of any column, found
                                 // by End(xlUp) from the sheet's last row, and rowLastTemp keeps
                                 // that row to end the read loop.
-                                if (rowLast < lasyCell.Row && readMax == 0)
+                                if (rowLast < lastCell.Row && readMax == 0)
                                 {
                                     // 最大行数を超えていたら、確認した最終行から最大行として変数に格納します
-                                    rowLast = lasyCell.Row;
+                                    rowLast = lastCell.Row;
                                     rowLastTemp = rowLast;
                                 }
                                 // Columns are checked left to right, so fieldCount ends as the
                                 // rightmost column with data at or below startRow. It stays
                                 // fieldMax when fieldMax is positive, and a value of 0 means no
                                 // rows are read.
-                                if (lasyCell.Row >= startRow && fieldMax == 0)
+                                if (lastCell.Row >= startRow && fieldMax == 0)
                                 {
                                     fieldCount = c;
                                 }
@@ -403,12 +403,12 @@ namespace CustomClass
                             // rows are not counted; a skipped last filled row still ends the read.
                             if (isReadHiddenData || !sheet.Cells(r, 1).EntireRow.Hidden)
                             {
-                                haedString = sheet.Cells(r, 1).Text;
+                                headerString = sheet.Cells(r, 1).Text;
                                 for (c = 2; c <= fieldCount; c++)
                                 {
-                                    haedString = haedString + separator + sheet.Cells(r, c).Text;
+                                    headerString = headerString + separator + sheet.Cells(r, c).Text;
                                 }
-                                readDataList.Add(haedString);
+                                readDataList.Add(headerString);
 
                                 if (callBackProc != null)
                                 {
@@ -463,12 +463,12 @@ namespace CustomClass
                         }
                         else
                         {
-                            haedString = sheet.Cells(headerRow, 1).Text;
+                            headerString = sheet.Cells(headerRow, 1).Text;
                             for (c = 2; c <= fieldCount; c++)
                             {
-                                haedString = haedString + separator + sheet.Cells(headerRow, c).Text;
+                                headerString = headerString + separator + sheet.Cells(headerRow, c).Text;
                             }
-                            readDataList.Insert(0, haedString);
+                            readDataList.Insert(0, headerString);
                         }
                     }
 

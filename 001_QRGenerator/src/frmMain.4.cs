@@ -475,7 +475,7 @@ namespace QRGenerator
             try
             {
                 // Reset before each run because btnCancel only ever sets the flag to true.
-                isCanecl = false;
+                isCancel = false;
                 if (tab.SelectedTab.Equals(tabQR))
                 {
                     ExportQR();
@@ -491,7 +491,7 @@ namespace QRGenerator
             }
             finally
             {
-                if (isCanecl)
+                if (isCancel)
                 {
                     MessageBox.Show("中断しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -501,7 +501,7 @@ namespace QRGenerator
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            isCanecl = true;
+            isCancel = true;
         }
 
         private void btnEnd_Click(object sender, EventArgs e)
@@ -771,7 +771,7 @@ namespace QRGenerator
                 if (ShowCancelDialog())
                 {
                     // Cancelling returns true so the caller proceeds to its own cancel handling
-                    // with the progress bar advanced; isCanecl, not this result, signals the stop.
+                    // with the progress bar advanced; isCancel, not this result, signals the stop.
                     return true;//プログレスバーの位置を最大にする為
                 }
             }

@@ -53,7 +53,7 @@ namespace QRGenerator {
                     if (!this.ValidateFileName(readFile, dtLines, out saveFileList)) {
                         return;
                     } else {
-                        if (this.isCanecl) {
+                        if (this.isCancel) {
                             return;
                         }
                     }
@@ -295,7 +295,7 @@ namespace QRGenerator {
                     if (!this.ValidateFileName(readFile, dtLines, out saveFileList)) {
                         return;
                     } else {
-                        if (this.isCanecl) {
+                        if (this.isCancel) {
                             return;
                         }
                     }

@@ -59,7 +59,7 @@ namespace QRGenerator
 					}
 					// A cancel raised during file-name validation ends the export without the
 					// confirmation dialog.
-					if (isCanecl)
+					if (isCancel)
 					{
 						return;
 					}
@@ -412,16 +412,16 @@ namespace QRGenerator
 		/// <returns>True:中止する　Flase:中止しない</returns>
 		private Boolean ShowCancelDialog()
 		{
-			if (isCanecl)
+			if (isCancel)
 			{
 				// Answering No clears the flag so the next poll does not ask again. Yes keeps it
 				// set, so later calls return true without asking.
-				isCanecl = (MessageBox.Show(
+				isCancel = (MessageBox.Show(
 					"中断しますか？", 
 					"確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
 					DialogResult.Yes);
 			}
-			return isCanecl;
+			return isCancel;
 		}
 		#endregion
 

@@ -65,7 +65,7 @@ namespace QRGenerator
         #region フィールド
         Worker worker;
         EnumTab activeTab;
-        bool isCanecl;
+        bool isCancel;
         RNumTextBox actTxtQR;
         RNumTextBox actTxtGS1;
         RNumTextBox actTxtJan;

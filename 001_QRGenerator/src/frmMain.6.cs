@@ -86,7 +86,7 @@ namespace QRGenerator
 				worker.ThreadFinished += ThreadFinished;
 				WaitCallback waitCallback = new WaitCallback(worker.WorkerProcess);
 				//各件の処理
-				List<WorkerParam> workReslut = new List<WorkerParam>();
+				List<WorkerParam> workResult = new List<WorkerParam>();
 
 				// 各件をスレッドに処理させる
 				for (int i = 0; i < dataList.Count; i++)
@@ -138,7 +138,7 @@ namespace QRGenerator
 					// the zero-based index.
 					WorkerParam param = 
 						new WorkerParam(i + (int)txtJanStartRow.DataValue,exportPath, buffer, false);
-					workReslut.Add(param);
+					workResult.Add(param);
 
 					ThreadPool.QueueUserWorkItem(waitCallback, param);
 
@@ -151,10 +151,10 @@ namespace QRGenerator
 				}
 
 				// 各件の終了待ち
-				while (workReslut.FindIndex(i => i.CompleatedFlag == false) >= 0)
+				while (workResult.FindIndex(i => i.CompleatedFlag == false) >= 0)
 				{
 					//各件の終了件数取得
-					int current = workReslut.Count(i => i.CompleatedFlag == true);
+					int current = workResult.Count(i => i.CompleatedFlag == true);
 					if (chkJanAutoFileName.Checked == false)
 					{
 						// 進捗データ数の文書にファイル名作成を足して設定

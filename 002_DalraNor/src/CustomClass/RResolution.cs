@@ -179,9 +179,9 @@ namespace CustomClass
 			// division yield Infinity rather than throw.
 			return new SizeF(
 					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZRES) /
-					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZSIZE) * (float)MM_PER_INCH,
+					GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZSIZE) * (float)MM_PER_INCH,
 					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTRES) /
-					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTSIZE) * (float)MM_PER_INCH);
+					GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTSIZE) * (float)MM_PER_INCH);
 		}
 
 		/// <summary>
@@ -305,7 +305,7 @@ namespace CustomClass
 		{
 			// Floor(x + 0.5) rounds to the nearest whole pixel, with halves going up. For example,
 			// 10 mm at 300 dpi is 118.11, giving 118. At rate 50 it is 59.06, giving 59.
-			return (int)Math.Floor(mm * (RCommon.FloatToDouble(dpi) * rate / 100d) / MM_PER_INCH + (double)0.5);
+			return (int)Math.Floor(mm * (RCommon.FloatToDouble(dpi) * rate / 100d) / MM_PER_INCH + 0.5);
 		}
 		/// <summary>
 		/// 解像度に準拠した精度で計算される画素距離を返す変換
@@ -326,7 +326,7 @@ namespace CustomClass
 		/// <returns></returns>
 		public static int Mm2PixAtDpi(double mm, float dpi)
 		{
-			return (int)Math.Floor(mm * RCommon.FloatToDouble(dpi) / MM_PER_INCH + (double)0.5);
+			return (int)Math.Floor(mm * RCommon.FloatToDouble(dpi) / MM_PER_INCH + 0.5);
 		}
 		/// <summary>
 		/// 解像度に準拠した精度で計算される画素距離を返す変換
@@ -363,7 +363,7 @@ namespace CustomClass
 		{
 			// The input is in hundredths of an inch. For example, 100 gives 25.4 mm and 50 gives
 			// 12.7 mm.
-			return (double)inchi / (double)100 * MM_PER_INCH;
+			return (double)inchi / 100 * MM_PER_INCH;
 		}
 
 		protected RResolution ()

@@ -98,7 +98,7 @@ namespace CustomClass.Excel
 
 				try
 				{
-					object[] Parameters = new object[] { (bool)value };
+					object[] Parameters = new object[] { value };
 					xls.GetType().InvokeMember(
 						"DisplayAlerts", BindingFlags.SetProperty, null, xls, Parameters);
 				}
@@ -142,7 +142,7 @@ namespace CustomClass.Excel
 
 				try
 				{
-					object[] Parameters = new object[] { (bool)value };
+					object[] Parameters = new object[] { value };
 					xls.GetType().InvokeMember(
 						"Visible", BindingFlags.SetProperty, null, xls, Parameters);
 				}

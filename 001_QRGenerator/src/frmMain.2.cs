@@ -174,7 +174,7 @@ namespace QRGenerator {
 				picGS1ColorBG.BackColor = ColorTranslator.FromWin32((int)rkApp.GetValue("GS1BGColor", ColorTranslator.ToWin32(Color.White)));
 				// The dpi is parsed as float and then widened to double, unlike the QR dpi, which
 				// is parsed as double directly.
-				txtGS1Dpi.DataValue = (double)float.Parse(rkApp.GetValue("GS1Dpi", "96").ToString());
+				txtGS1Dpi.DataValue = float.Parse(rkApp.GetValue("GS1Dpi", "96").ToString());
 				UpdateMinSize();
 				txtGS1ReadFilePath.Text = (String)rkApp.GetValue("GS1InPath", "");
 				txtGS1Sheet.Text = (String)rkApp.GetValue("GS1Sheet", "");
@@ -250,7 +250,7 @@ namespace QRGenerator {
 
 				picJanColorBar.BackColor = ColorTranslator.FromWin32((int)rkApp.GetValue("JanBarColor", ColorTranslator.ToWin32(Color.Black)));
 				picJanColorBG.BackColor = ColorTranslator.FromWin32((int)rkApp.GetValue("JanBGColor", ColorTranslator.ToWin32(Color.White)));
-				txtJanDpi.DataValue = (double)float.Parse(rkApp.GetValue("JanDpi", "96").ToString());
+				txtJanDpi.DataValue = float.Parse(rkApp.GetValue("JanDpi", "96").ToString());
 				txtJanReadFilePath.Text = (String)rkApp.GetValue("JanInPath", "");
 				txtJanSheet.Text = (String)rkApp.GetValue("JanSheet", "");
 				pnlJanSheet.Enabled = txtJanSheet.Text != "";

@@ -88,8 +88,7 @@ namespace CustomComponent
             }
             set
             {
-                var obj = value;
-                this.Value = obj;
+                this.Value = value;
             }
         }
 

@@ -131,7 +131,7 @@ namespace CustomComponent
 					// image width.
 					int gap = oldDrawWidth - drawWidth;
 					int center = this.Width / 2 - drawX;
-					drawX = drawX + (int)(gap * (float)((float)center / (float)oldDrawWidth));
+					drawX = drawX + (int)(gap * ((float)center / oldDrawWidth));
 				}
 				if (drawHeight <= this.Height)
 				{
@@ -141,7 +141,7 @@ namespace CustomComponent
 				{
 					int gap = oldDrawHeight - drawHeight;
 					int center = this.Height / 2 - drawY;
-					drawY = drawY + (int)(gap * (float)((float)center / (float)oldDrawHeight));
+					drawY = drawY + (int)(gap * ((float)center / oldDrawHeight));
 				}
 				// Clamping runs after the zoom shift, so no gap opens at either edge.
 				CorrectedPosition();

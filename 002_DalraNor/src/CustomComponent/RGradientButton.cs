@@ -819,11 +819,11 @@ namespace CustomComponent
 						r.X += 8;
 
 						//	文字の出力位置を「均等割付」するための値
-						float posStep	= (float)(this.ClientRectangle.Width - 16) / (float)this.Text.Length;
+						float posStep	= (float)(this.ClientRectangle.Width - 16) / this.Text.Length;
 						// The running position is kept as a float so rounding each slot to an int
 						// does not add up. Truncating only when r.X is assigned keeps the last
 						// slot ending near the right margin.
-						float posWork	=  (float)(r.X);
+						float posWork	=  r.X;
 						r.Width			= (int)posStep;
 					
 						for(int i=0;i < Text.Length;i++){

@@ -1137,10 +1137,10 @@ namespace CustomComponent
 			// throw.
 			return new SizeF(
 				(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZRES) / 
-					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZSIZE) *
+					GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.HORZSIZE) *
 					(float)MM_PER_INCH,
 				(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTRES) / 
-					(float)GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTSIZE) *
+					GetDeviceCaps(hDC, (int)EnumDeviceCapsCommands.VERTSIZE) *
 					(float)MM_PER_INCH);
 		}
 

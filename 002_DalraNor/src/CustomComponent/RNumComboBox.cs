@@ -256,13 +256,13 @@ namespace CustomComponent
 				else if(dChange > maxValue)
 				{ dChange = maxValue; }
 
-				string txtChnge = dChange.ToString(numFormat);
+				string txtChange = dChange.ToString(numFormat);
 				// The throws only reach the fallback. A clamped result with '-' or '.' that the
 				// settings forbid is replaced by the default.
-				if(!isMinus && txtChnge.IndexOf('-') >= 0)
+				if(!isMinus && txtChange.IndexOf('-') >= 0)
 				{ throw new Exception("error :-"); }
 
-				if(!IsPeriod() && txtChnge.IndexOf('.') >= 0)
+				if(!IsPeriod() && txtChange.IndexOf('.') >= 0)
 				{ throw new Exception("error :."); }
 
 				this.Text = dChange.ToString(numFormat);

@@ -918,13 +918,13 @@ namespace DalraNor.PrineRio.GraphPaper
 					{
 						if ((e.Modifiers & Keys.Control) == Keys.Control)
 						{
-							RObjBase isLocked = this.activeObject;
+							RObjBase savedActiveObject = this.activeObject;
 
 							foreach (RObjBase obj in this.Objects)
 							{
 								this.SelectObject(obj, true);
 							}
-							this.activeObject = isLocked;
+							this.activeObject = savedActiveObject;
 						}
 
 						break;
@@ -1152,7 +1152,7 @@ namespace DalraNor.PrineRio.GraphPaper
 
 			int idx = this.previewFirstNum - 1;
 
-			var soutCipBackup = g.ClipBounds;
+			var clipBackup = g.ClipBounds;
 
 			try
 			{
@@ -1184,7 +1184,7 @@ namespace DalraNor.PrineRio.GraphPaper
 			finally
 			{
 				//描画領域解除
-				g.SetClip(soutCipBackup, CombineMode.Replace);
+				g.SetClip(clipBackup, CombineMode.Replace);
 			}
 		}
 
@@ -1194,7 +1194,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		/// <param name="xcount">x方向ラベルカウント</param>
 		/// <param name="ycount">y方向ラベルカウント</param>
 		/// <returns>bool型。true:用紙の終わり。false:次のラベルあり</returns>
-		private bool GetPreviewPaplerOffsetPosition(ref int xcount, ref int ycount)
+		private bool GetPreviewPaperOffsetPosition(ref int xcount, ref int ycount)
 		{
 			if (this.printDirectionOfMovement == EnumPrintDirectionOfMovement.Horizontal)
 			{
@@ -1284,19 +1284,19 @@ namespace DalraNor.PrineRio.GraphPaper
 			mgnTop = LabelMarginTop;
 			hdrTop = HeaderTopPixcel;
 
-			var paintCipBackup = g.ClipBounds;
+			var paintClipBackup = g.ClipBounds;
 			try
 			{
 				//描画領域設定(用紙域のみ)
 				g.SetClip(new Rectangle(PaperScrollValue.X, PaperScrollValue.Y, printPaperPixcelSize.Width, printPaperPixcelSize.Height), CombineMode.Replace);
-				var dispCipBackup = g.ClipBounds;
+				var dispClipBackup = g.ClipBounds;
 				for (int i = 0; i < this.pageLabelCount; i++)
 				{
 					x = xcount * (dispWidth + itvX) + mgnLeft;
 					y = ycount * (dispHeight + itvY) + mgnTop;
 
 					//描画領域設定
-					g.SetClip(RectangleF.Intersect(dispCipBackup, new RectangleF(
+					g.SetClip(RectangleF.Intersect(dispClipBackup, new RectangleF(
 						x + PaperScrollValue.X, y + PaperScrollValue.Y, dispWidth, dispHeight)), CombineMode.Replace);
 
 					if (bEnding == false)
@@ -1324,7 +1324,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					}
 					this.DrawLabelFrame(g, this.isLabelLine);
 
-					if (GetPreviewPaplerOffsetPosition(ref xcount, ref ycount))
+					if (GetPreviewPaperOffsetPosition(ref xcount, ref ycount))
 					{
 						break;
 					}
@@ -1340,7 +1340,7 @@ namespace DalraNor.PrineRio.GraphPaper
 			}
 			finally
 			{
-				g.SetClip(paintCipBackup, CombineMode.Replace);
+				g.SetClip(paintClipBackup, CombineMode.Replace);
 			}
 
 			//プリンターの余白を示した線を描画
@@ -1567,7 +1567,7 @@ namespace DalraNor.PrineRio.GraphPaper
 						using (StringFormat drawStyle = new StringFormat())
 						{
 							drawStyle.FormatFlags |= StringFormatFlags.NoWrap;
-							bool isDrowString = false;
+							bool isDrawString = false;
 							if ((isHeader ? this.headerTextLeft : this.footerTextLeft).Length > 0)
 							{
 								int fontHeight = (int)((isHeader ? this.headerFontLeft : this.FooterFontLeft).GetHeight(dpi.Height));
@@ -1582,7 +1582,7 @@ namespace DalraNor.PrineRio.GraphPaper
 
 									string str = this.ReplacePageNo((isHeader ? this.headerTextLeft :this.footerTextLeft), pageNo, pageMax);
 									tmpG.DrawString(str, tmpFont, brush, drawRect, drawStyle);
-									isDrowString = true;
+									isDrawString = true;
 									}
 								}
 							}
@@ -1599,7 +1599,7 @@ namespace DalraNor.PrineRio.GraphPaper
 
 										string str = this.ReplacePageNo((isHeader ? this.headerTextCenter : this.footerTextCenter), pageNo, pageMax);
 										tmpG.DrawString(str, tmpFont, brush, drawRect, drawStyle);
-										isDrowString = true;
+										isDrawString = true;
 									}
 								}
 							}
@@ -1617,11 +1617,11 @@ namespace DalraNor.PrineRio.GraphPaper
 
 									string str = this.ReplacePageNo((isHeader ? this.headerTextRight : this.footerTextRight), pageNo, pageMax);
 									tmpG.DrawString(str, tmpFont, brush, drawRect, drawStyle);
-									isDrowString = true;
+									isDrawString = true;
 									}
 								}
 							}
-							if (isDrowString)
+							if (isDrawString)
 							{
 								g.DrawImage(bmp, r, drawRect,GraphicsUnit.Pixel);
 							}
@@ -2775,7 +2775,7 @@ namespace DalraNor.PrineRio.GraphPaper
 
 		private delegate int LoadDataDelegate(
 			   int objectsColumnMax, string filePath, string sheetName, int pageLabelCount, int dataStartRow, int dataMaxCount,
-				bool isHiddenDataPrin, int printNumColumnt,
+				bool isHiddenDataPrint, int printNumColumn,
 			   ref List<string> dataList, int seqDataCount, int directDataObjectCount,
 			   RFileRead.FileReadCallBackDelegate callBackProc);
 
@@ -3128,7 +3128,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		{
 			msg = "";
 
-			int sbcSetDat = 0;
+			int verifyResult = 0;
 			if (this.dataList.Count <= 0)
 			{
 				//差込データがない場合はフォームの操作で呼び出し
@@ -3169,22 +3169,22 @@ namespace DalraNor.PrineRio.GraphPaper
 						case REnum.EnumBarcodes.ITF:
 						case REnum.EnumBarcodes.CODE39:
 							//エンコード前のバーコードデータ
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.SakuraCheckDigit, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.SakuraCheckDigit, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.CODE128:
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.SakuraStartCode, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.SakuraStartCode, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.MEDICAL128:
 						case REnum.EnumBarcodes.AUTO128:
 						case REnum.EnumBarcodes.SSCC:
 							{
-								sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo), out svEncodeDat);
+								verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo), out svEncodeDat);
 								if (sbo.GetBarcodeType == REnum.EnumBarcodes.SSCC)
 								{
 									//データサイズのエラーは無視する
-									if (sbcSetDat == -304 || sbcSetDat == -305)
+									if (verifyResult == -304 || verifyResult == -305)
 									{
-										sbcSetDat = 0;
+										verifyResult = 0;
 									}
 								}
 								break;
@@ -3192,21 +3192,21 @@ namespace DalraNor.PrineRio.GraphPaper
 						case REnum.EnumBarcodes.CONVENIENCE128:
 						case REnum.EnumBarcodes.GS1OMNISTACKED:
 						case REnum.EnumBarcodes.GS1LIMITED:
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.GS1DATABAR:
 						case REnum.EnumBarcodes.GS1TRUNCATED:
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 1, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.GS1STACKED:
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 2, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, 2, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.GS1EXPANDED:
 						case REnum.EnumBarcodes.GS1EXPSTACKED:
-							sbcSetDat = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.GetBarcodeSize().Seguments, RPrineRio.GetDrawBarcodeData(sbo));
+							verifyResult = RPrineRio.SBarVerifyData(sbo.GetBarcodeType, sbo.GetBarcodeSize().Seguments, RPrineRio.GetDrawBarcodeData(sbo));
 							break;
 						case REnum.EnumBarcodes.YUBAR:
-							sbcSetDat = RYuBar.YuBarVerifyData(sbo.DrawData);
+							verifyResult = RYuBar.YuBarVerifyData(sbo.DrawData);
 							WkTxt = "郵便番号：" + sbo.DrawData + "\n" + "住所２：" + sbo.DrawData2 + "\n";
 							break;
 						default:
@@ -3225,10 +3225,10 @@ namespace DalraNor.PrineRio.GraphPaper
 					//エンコードの直前データ表示
 					WkTxt = sbo.DrawData + "\n";
 
-					sbcSetDat = RQRCode.QRVerifyData(sbo.QRType, sbo.DrawData, (int)sbo.Mode, (int)sbo.Level, sbo.VersionLock, sbo.LinkCount, sbo.LinkId, (int)sbo.CharEx);
+					verifyResult = RQRCode.QRVerifyData(sbo.QRType, sbo.DrawData, (int)sbo.Mode, (int)sbo.Level, sbo.VersionLock, sbo.LinkCount, sbo.LinkId, (int)sbo.CharEx);
 				}
 
-				if (sbcSetDat != 0)
+				if (verifyResult != 0)
 				{
 					//エラーがあれば、エラーのデータを示してフォームの操作で呼び出し
 
@@ -3253,16 +3253,16 @@ namespace DalraNor.PrineRio.GraphPaper
 					{
 						if (((RObjBarcode)obj).Barcode == REnum.EnumBarcode.YUBAR)
 						{
-							msgError = RYuBar.GetErrorMessge(sbcSetDat);
+							msgError = RYuBar.GetErrorMessge(verifyResult);
 						}
 						else
 						{
-							msgError = RPrineRio.GetErrorMessge(sbcSetDat, svEncodeDat);
+							msgError = RPrineRio.GetErrorMessge(verifyResult, svEncodeDat);
 						}
 					}
 					else if (obj.Kind == RObjBase.EnumObjectKind.QR)
 					{
-						msgError = RQRCode.GetErrorMessge(sbcSetDat);
+						msgError = RQRCode.GetErrorMessge(verifyResult);
 					}
 
 
@@ -3303,7 +3303,7 @@ namespace DalraNor.PrineRio.GraphPaper
 
 			//件数カウント
 			int checkCnt = 0;
-			int cntErroe = 0;
+			int cntError = 0;
 			foreach (RObjBase obj in this.objects)
 			{
 				switch (obj.Kind)
@@ -3316,7 +3316,7 @@ namespace DalraNor.PrineRio.GraphPaper
 								if ((o.Kind == RObjBase.EnumObjectKind.Barcode || o.Kind == RObjBase.EnumObjectKind.QR))
 								{
 									//中止ならfalseが帰ってくるので抜ける
-									if (!this.PreviewVerifyOneBarcode(obj, o, obj.ObjName, ref cntErroe, out msg))
+									if (!this.PreviewVerifyOneBarcode(obj, o, obj.ObjName, ref cntError, out msg))
 									{
 										this.OnCompletedCheckBarcodeThread();
 										return;
@@ -3330,7 +3330,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					case RObjBase.EnumObjectKind.QR:
 						{
 							//中止ならfalseが帰ってくるので抜ける
-							if (!this.PreviewVerifyOneBarcode(null, obj, obj.ObjName, ref cntErroe, out msg))
+							if (!this.PreviewVerifyOneBarcode(null, obj, obj.ObjName, ref cntError, out msg))
 							{
 								this.OnCompletedCheckBarcodeThread();
 								return;
@@ -3357,7 +3357,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					});
 				}
 			}
-			else if (cntErroe == 0)
+			else if (cntError == 0)
 			{
 
 				//完了メッセージを出す

@@ -3238,7 +3238,7 @@ namespace DalraNor.PrineRio.GraphPaper
 					}
 					else
 					{
-						this.PreviewFirstNum = (int)(idx / (labelCountH * labelCountV)) + 1;
+						this.PreviewFirstNum = idx / (labelCountH * labelCountV) + 1;
 					}
 					this.OnChangeVerifyPreview();
 
@@ -5891,7 +5891,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		{
 			get
 			{
-				return (this.activeObject == null) ? (double)0 : this.activeObject.MMLeft;
+				return (this.activeObject == null) ? 0 : this.activeObject.MMLeft;
 			}
 			set
 			{
@@ -5914,7 +5914,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		{
 			get
 			{
-				return (this.activeObject == null) ? (double)0 : this.activeObject.MMTop;
+				return (this.activeObject == null) ? 0 : this.activeObject.MMTop;
 			}
 			set
 			{
@@ -5937,7 +5937,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		{
 			get
 			{
-				return (this.activeObject == null) ? (double)0 : this.activeObject.MMWidth;
+				return (this.activeObject == null) ? 0 : this.activeObject.MMWidth;
 			}
 			set
 			{
@@ -5960,7 +5960,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		{
 			get
 			{
-				return (this.activeObject == null) ? (double)0 : this.activeObject.MMHeight;
+				return (this.activeObject == null) ? 0 : this.activeObject.MMHeight;
 			}
 			set
 			{

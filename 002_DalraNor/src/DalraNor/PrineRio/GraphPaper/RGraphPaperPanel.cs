@@ -4276,7 +4276,7 @@ namespace DalraNor.PrineRio.GraphPaper
 		/// <summary>
 		/// 倍率
 		/// </summary>
-		private int rate = 100;
+		private int rate = RATE;
 
 		/// <summary>
 		/// 背景色

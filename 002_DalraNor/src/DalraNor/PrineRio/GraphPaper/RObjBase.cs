@@ -177,7 +177,7 @@ namespace DalraNor.PrineRio.GraphPaper
                 if (value != mm_width)
                 {
                     // After rounding, the width is capped at the maximum only. The minimum is
-                    // applied by CheckWidht, not here.
+                    // applied by CheckWidth, not here.
                     mm_width = Math.Floor(value * 100 + 0.5) / 100;
 
                     if (mm_width > mm_maxWidth)
@@ -273,7 +273,7 @@ namespace DalraNor.PrineRio.GraphPaper
                 {
                     // Raising the minimum above the current width enlarges the object at once.
                     mm_minWidth = value;
-                    CheckWidht();
+                    CheckWidth();
                 }
             }
         }
@@ -305,7 +305,7 @@ namespace DalraNor.PrineRio.GraphPaper
                 if (value != mm_maxWidth)
                 {
                     mm_maxWidth = value;
-                    CheckWidht();
+                    CheckWidth();
                 }
             }
         }
@@ -1380,7 +1380,7 @@ namespace DalraNor.PrineRio.GraphPaper
         /// maximum, the minimum wins only when the width is below it, so the result depends on the
         /// starting value.
         /// </summary>
-        private void CheckWidht()
+        private void CheckWidth()
         {
             if (mm_width < mm_minWidth)
             {
@@ -1393,7 +1393,7 @@ namespace DalraNor.PrineRio.GraphPaper
         }
 
         /// <summary>
-        /// Same rule as CheckWidht for the height and its min/max.
+        /// Same rule as CheckWidth for the height and its min/max.
         /// </summary>
         private void CheckHeight()
         {
@@ -1801,9 +1801,9 @@ namespace DalraNor.PrineRio.GraphPaper
                 if (mouseState == EnumMouseState.RightResize)
                 {
                     // Writes the field directly, bypassing the lock check and the 0.01 mm rounding
-                    // of MMWidth, so CheckWidht must follow to restore the min/max range.
+                    // of MMWidth, so CheckWidth must follow to restore the min/max range.
                     this.mm_width = width;
-                    this.CheckWidht();
+                    this.CheckWidth();
                 }
                 else if (mouseState == EnumMouseState.BottomResize)
                 {
@@ -1813,7 +1813,7 @@ namespace DalraNor.PrineRio.GraphPaper
                 else if (mouseState == EnumMouseState.RightBottomResize)
                 {
                     this.mm_width = width;
-                    this.CheckWidht();
+                    this.CheckWidth();
                     this.mm_height = height;
                     this.CheckHeight();
                 }

@@ -1167,7 +1167,7 @@ namespace DalraNor.PrineRio.GraphPaper {
 				RectangleF orgMMRectangle = new RectangleF((Single)(MMLeft + OffsetMMX), (Single)(MMTop + OffsetMMY), (Single)MMWidth, (Single)MMHeight);
 
 				CalcRectangleAtLine(ref rect, dpi, mode);
-				RectangleF orgMMRectangle2 = g.ClipBounds;
+				RectangleF orgClip = g.ClipBounds;
 				try {
 					g.SetClip(RectangleF.Intersect(g.ClipBounds, rect));
 					if (barcode == REnum.EnumBarcode.YUBAR) {
@@ -1177,7 +1177,7 @@ namespace DalraNor.PrineRio.GraphPaper {
 					}
 
 				} finally {
-						g.SetClip(orgMMRectangle2, System.Drawing.Drawing2D.CombineMode.Replace);
+						g.SetClip(orgClip, System.Drawing.Drawing2D.CombineMode.Replace);
 				}
 			}
 

@@ -1588,8 +1588,8 @@ namespace DalraNor.PrineRio.GraphPaper
             // Returns the smallest allowed scale factor. A narrowest cell of 40 px with MinWidth
             // 10 gives 0.25, so the table cannot shrink below a quarter of its width.
             return new SizeF(
-                (float)obj1.MinWidth / (float)obj1.DispRect.Width,
-                (float)obj2.MinHeight / (float)obj2.DispRect.Height);
+                (float)obj1.MinWidth / obj1.DispRect.Width,
+                (float)obj2.MinHeight / obj2.DispRect.Height);
         }
 
         /// <summary>

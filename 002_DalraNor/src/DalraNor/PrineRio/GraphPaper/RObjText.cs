@@ -686,8 +686,7 @@ namespace DalraNor.PrineRio.GraphPaper
 				}
 				else
 				{
-					string wk = remainingStr.Substring(0, fInd);
-					strings.Add(wk);
+					strings.Add(remainingStr.Substring(0, fInd));
 				}
 				// When no break is left, fInd is -1, so Substring(1) drops the first char of the
 				// last piece; the loop bound set from the break count normally ends the loop at

@@ -436,7 +436,7 @@ namespace DalraNor.PrineRio
         private static Int32 GetDllBarcodeUnderString(RObjBarcode bar)
         {
             // Any UnderString value not handled below leaves the text drawn (ON).
-            Int32 dLen = SBAR_DRAWSTR_ON;
+            Int32 drawString = SBAR_DRAWSTR_ON;
             switch (bar.Barcode)
             {
                 case EnumBarcode.JAN:
@@ -448,56 +448,56 @@ namespace DalraNor.PrineRio
                     // that omits the start and stop characters, and DataBar adds a 1D2D mode.
                     if (bar.UnderString == 0)
                     {
-                        dLen = SBAR_DRAWSTR_ON;
+                        drawString = SBAR_DRAWSTR_ON;
                     }
                     else if (bar.UnderString == 1)
                     {
-                        dLen = SBAR_DRAWSTR_OFF;
+                        drawString = SBAR_DRAWSTR_OFF;
                     }
                     break;
                 case EnumBarcode.NW7:
                 case EnumBarcode.CODE39:
                     if (bar.UnderString == 0)
                     {
-                        dLen = SBAR_DRAWSTR_ON;
+                        drawString = SBAR_DRAWSTR_ON;
                     }
                     else if (bar.UnderString == 1)
                     {
-                        dLen = SBAR_DRAWSTR_SSOFF;
+                        drawString = SBAR_DRAWSTR_SSOFF;
                     }
                     else if (bar.UnderString == 2)
                     {
-                        dLen = SBAR_DRAWSTR_OFF;
+                        drawString = SBAR_DRAWSTR_OFF;
                     }
                     break;
                     case EnumBarcode.GS1DATABAR:
                     if (bar.UnderString == 0)
                     {
-                        dLen = SBAR_DRAWSTR_ON;
+                        drawString = SBAR_DRAWSTR_ON;
                     }
                     else if (bar.UnderString == 1)
                     {
-                        dLen = SBAR_DRAWSTR_1D2D;
+                        drawString = SBAR_DRAWSTR_1D2D;
                     }
                     else if (bar.UnderString == 2)
                     {
-                        dLen = SBAR_DRAWSTR_OFF;
+                        drawString = SBAR_DRAWSTR_OFF;
                     }
                     break;
 
             }
-            return dLen;
+            return drawString;
         }
         //バーコード描画するデータ(データ部＋AI等のIDを付けたデータ)を取得する
         public static String GetDrawBarcodeData(RObjBarcode bar)
         {
             // Start and stop codes are joined around the data here, so callers must not add them
             // to DrawData again.
-            String prefix = bar.SakuraStartCodeString + bar.DrawData + bar.SakuraStopCodeString;
+            String barcodeData = bar.SakuraStartCodeString + bar.DrawData + bar.SakuraStopCodeString;
             //ITF奇数時は先頭に0を付加する
             if (bar.Barcode == EnumBarcode.ITF && bar.BarcodeOption == 0)
             {
-                Int32 val = prefix.Length;
+                Int32 val = barcodeData.Length;
                 if (bar.SakuraCheckDigit != 1)
                 {
                     val ++;
@@ -505,10 +505,10 @@ namespace DalraNor.PrineRio
                 // An empty string gives val 0 with no check digit, and it is left unpadded.
                 if (val > 0 && val % 2 > 0)
                 {
-                    prefix = "0" + prefix;
+                    barcodeData = "0" + barcodeData;
                 }
             }
-            return prefix;
+            return barcodeData;
         }
 
 		//バーコードdll描画情報取得(PIX単位)

@@ -708,14 +708,14 @@ namespace DalraNor.PrineRio
 		/// </summary>
 		public static DrawQRPixcelInfo SetPixcelInfoPrint(SizeF dpi, RObjQR qr)
 		{
-			SizeF pixel;
+			SizeF rdpi;
 			if (qr.Rotate == RObjQR.EnumRotation.R90 || qr.Rotate == RObjQR.EnumRotation.R270)
 			{
-				pixel = new SizeF(dpi.Height, dpi.Width);
+				rdpi = new SizeF(dpi.Height, dpi.Width);
 			}
 			else
 			{
-				pixel = new SizeF(dpi.Width, dpi.Height);
+				rdpi = new SizeF(dpi.Width, dpi.Height);
 			}
 			DrawQRPixcelInfo pixInfo = new DrawQRPixcelInfo();
 			pixInfo.Model = RQR_MODEL_2;
@@ -726,14 +726,14 @@ namespace DalraNor.PrineRio
 			pixInfo.X = 0;
 			pixInfo.Y = 0;
 			// デフォルト描画ドットサイズより取得した描画サイズを適用
-			pixInfo.CellWidth = RResolution.Mm2PixAtDpi(qr.CellSize, pixel.Width);
-			pixInfo.CellHeight = RResolution.Mm2PixAtDpi(qr.CellSize, pixel.Height);
+			pixInfo.CellWidth = RResolution.Mm2PixAtDpi(qr.CellSize, rdpi.Width);
+			pixInfo.CellHeight = RResolution.Mm2PixAtDpi(qr.CellSize, rdpi.Height);
 			// 補正幅はコード自体はドットサイズ倍に関係なく現在と同じになる
 			pixInfo.AddCellWidthBlack = qr.CorrectWidth;
 			pixInfo.AddCellHeightBlack = qr.CorrectHeight;
 			// デフォルト描画ドットサイズより取得した描画サイズを適用
-			pixInfo.QuietZoneWidth = RResolution.Mm2PixAtDpi(qr.QuietZone, pixel.Width);
-			pixInfo.QuietZoneHeight = RResolution.Mm2PixAtDpi(qr.QuietZone, pixel.Height);
+			pixInfo.QuietZoneWidth = RResolution.Mm2PixAtDpi(qr.QuietZone, rdpi.Width);
+			pixInfo.QuietZoneHeight = RResolution.Mm2PixAtDpi(qr.QuietZone, rdpi.Height);
 			pixInfo.ForeColor = System.Drawing.ColorTranslator.ToWin32(qr.ForeColor);
 			pixInfo.BackColor = System.Drawing.ColorTranslator.ToWin32(qr.BackColor);
 			// The background is never filled; only the code cells are drawn.
@@ -765,18 +765,18 @@ namespace DalraNor.PrineRio
 		/// </summary>
 		public static DrawQRInfo SetInfoPrint(SizeF dpi, SizeF printerDpi, RObjQR qr)
 		{
-			SizeF pixel = new SizeF(0, 0);
-			// pixel is used only inside this same condition. When the two DPIs are equal it stays
+			SizeF rdpi = new SizeF(0, 0);
+			// rdpi is used only inside this same condition. When the two DPIs are equal it stays
 			// (0,0) and is never read.
 			if (!dpi.Equals(printerDpi))
 			{
 				if (qr.Rotate == RObjQR.EnumRotation.R90 || qr.Rotate == RObjQR.EnumRotation.R270)
 				{
-					pixel = new SizeF(printerDpi.Height, printerDpi.Width);
+					rdpi = new SizeF(printerDpi.Height, printerDpi.Width);
 				}
 				else
 				{
-					pixel = new SizeF(printerDpi.Width, printerDpi.Height);
+					rdpi = new SizeF(printerDpi.Width, printerDpi.Height);
 				}
 			}
 			DrawQRInfo info = new DrawQRInfo();
@@ -793,7 +793,7 @@ namespace DalraNor.PrineRio
 			info.AddCellHeightBlack = 0;
 			if (!dpi.Equals(printerDpi))
 			{
-				info.QuietZone = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(qr.QuietZone, pixel.Width),dpi.Width);
+				info.QuietZone = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(qr.QuietZone, rdpi.Width),dpi.Width);
 			}
 			else
 			{

@@ -835,7 +835,7 @@ namespace DalraNor.PrineRio
 		{
 			// -1 equals RQR_ERR_OTHER, so a failure before the native call still maps to the
 			// generic error message.
-			Int32 rslt = -1;
+			Int32 rslt = RQR_ERR_OTHER;
 			try
 			{
 				if (qr.QRType == REnum.EnumQROption.QR)
@@ -874,7 +874,7 @@ namespace DalraNor.PrineRio
 		public static int DrawQRWhole(RObjQR qr, Graphics g,
 			DrawQRInfo info, double wholew, double x, double y, ref int w, ref int h)
 		{
-			Int32 rslt = -1;
+			Int32 rslt = RQR_ERR_OTHER;
 			try
 			{
 				if (qr.QRType == REnum.EnumQROption.QR)

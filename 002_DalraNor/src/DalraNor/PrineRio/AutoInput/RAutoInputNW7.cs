@@ -158,7 +158,7 @@ namespace DalraNor.PrineRio.AutoInput
             int tIncNum = (int)this.txtIncNum.DataValue;
             int tAddNum = (int)this.txtAddNum.DataValue;
             // Example: start 10, step 5, count 4 gives 10 + 5 * 3 = 25.
-            long tEndNum = (long) (tStart + tIncNum * (tAddNum - 1));
+            long tEndNum = (tStart + tIncNum * (tAddNum - 1));
             // The end number is recomputed as a long and compared with what the end box holds. A
             // mismatch is reported as the end number having too many digits.
             if(((long) this.txtEndNum.DataValue)  != tEndNum)

@@ -57,31 +57,31 @@ namespace DalraNor.PrineRio.AutoInput
 
 		public int StartNum
 		{
-			get {return (int)(double)this.txtStartNum.DataValue;}
+			get {return (int)this.txtStartNum.DataValue;}
 			set {this.txtStartNum.DataValue = value;}
 		}
 
 		public int Format
 		{
-			get {return (int)(double)this.txtFormat.DataValue;}
+			get {return (int)this.txtFormat.DataValue;}
 			set {this.txtFormat.DataValue = value;}
 		}
 
 		public int IncNum
 		{
-			get {return (int)(double)this.txtIncNum.DataValue;}
+			get {return (int)this.txtIncNum.DataValue;}
 			set {this.txtIncNum.DataValue = value;}
 		}
 
 		public int AddNum
 		{
-			get {return (int)(double)this.txtAddNum.DataValue;}
+			get {return (int)this.txtAddNum.DataValue;}
 			set {this.txtAddNum.DataValue = value;}
 		}
 
 		public int CopyNum
 		{
-			get {return (int)(double)this.txtCopyNum.DataValue;}
+			get {return (int)this.txtCopyNum.DataValue;}
 			set {this.txtCopyNum.DataValue = value;}
 		}
 
@@ -116,7 +116,7 @@ namespace DalraNor.PrineRio.AutoInput
 		{
 			// The digit count becomes a zero pattern for both number boxes: 4 gives "0000", so 7
 			// shows as "0007". txtFormat allows 1 to 6.
-			string formatData = new string('0', (int)(double)this.txtFormat.DataValue);
+			string formatData = new string('0', (int)this.txtFormat.DataValue);
 			this.txtStartNum.NumberFormat = formatData;
 			this.txtEndNum.NumberFormat = formatData;
 		}
@@ -131,7 +131,7 @@ namespace DalraNor.PrineRio.AutoInput
 			//合計値
 			this.txtSumNum.DataValue = (this.txtAddNum.DataValue * this.txtCopyNum.DataValue);
 			//終了番号
-			if ((int)(double)this.txtAddNum.DataValue == 1)
+			if ((int)this.txtAddNum.DataValue == 1)
 			{
 				// A single number ends where it starts, as the formula below would also give.
 				this.txtEndNum.DataValue = this.txtStartNum.DataValue;
@@ -147,11 +147,11 @@ namespace DalraNor.PrineRio.AutoInput
 		{
 			// This recomputes the end number and compares it with the value txtEndNum holds. Any
 			// mismatch is reported as the end number exceeding its digits.
-			int startNum = (int)(double)this.txtStartNum.DataValue;
-			int incNum = (int)(double)this.txtIncNum.DataValue;
-			int addNum = (int)(double)this.txtAddNum.DataValue;
+			int startNum = (int)this.txtStartNum.DataValue;
+			int incNum = (int)this.txtIncNum.DataValue;
+			int addNum = (int)this.txtAddNum.DataValue;
 			long endNum = (startNum + (incNum*(addNum-1)));
-			if ((long)(double)this.txtEndNum.DataValue != endNum)
+			if ((long)this.txtEndNum.DataValue != endNum)
 			{
 				// Focus goes to the add count first, so the user lands on the field that shortens
 				// the run.

@@ -112,7 +112,7 @@ namespace DalraNor.PrineRio.AutoInput {
 			// The designer limits this box to 1 to 99. The double is cast to int, dropping any
 			// fraction.
 			get{ return (int)this.txtCopyNum.DataValue; }
-			set{ this.txtCopyNum.DataValue = (double)value; }
+			set{ this.txtCopyNum.DataValue = value; }
 		}
 		#endregion
 

@@ -64,7 +64,7 @@ namespace DalraNor.PrineRio.AutoInput
 			}
 			string msg;
 			int rc = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.MEDICAL128, 1, "(00)" + this.GetStartData, out msg);
-			if (rc != 0 && rc != -304 && rc != -305)
+			if (rc != RPrineRio.SBAR_SUCCESS && rc != RPrineRio.SBAR_ERR_NON_AI01 && rc != RPrineRio.SBAR_ERR_DATA_LEN48)
 			{
 				throw new Exception(RPrineRio.GetErrorMessge(rc, msg));
 			}

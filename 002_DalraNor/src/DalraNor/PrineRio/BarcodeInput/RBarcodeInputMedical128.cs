@@ -86,7 +86,7 @@ namespace DalraNor.PrineRio.BarcodeInput
             // Return codes 0, -304 and -305 pass; any other code throws with the library's message.
             int rtn = RPrineRio.SBarVerifyData(BarcodeOption == (int)REnum.EnumMedical128Ops.VER3 ? REnum.EnumBarcodes.AUTO128 : REnum.EnumBarcodes.MEDICAL128,
                 1, txtData.Text, out msg);
-            if(rtn != 0 && rtn != -304 && rtn != -305)
+            if(rtn != RPrineRio.SBAR_SUCCESS && rtn != RPrineRio.SBAR_ERR_NON_AI01 && rtn != RPrineRio.SBAR_ERR_DATA_LEN48)
             {
                 txtData.Focus();
                 throw new Exception(RPrineRio.GetErrorMessge(rtn, msg));

@@ -109,7 +109,7 @@ namespace DalraNor.PrineRio.BarcodeInput
             // restored before verifying. Return codes 0, -304 and -305 pass; any other code throws
             // with the library's message.
             rtn = RPrineRio.SBarVerifyData(REnum.EnumBarcodes.MEDICAL128, 1, "(00)" + txtData.Text,out msg);
-			if(rtn != 0 && rtn != -304 && rtn != -305)
+			if(rtn != RPrineRio.SBAR_SUCCESS && rtn != RPrineRio.SBAR_ERR_NON_AI01 && rtn != RPrineRio.SBAR_ERR_DATA_LEN48)
 			{
 				txtData.Focus();
 

@@ -137,14 +137,14 @@ namespace DalraNor.PrineRio.AutoInput {
             // Prefix plus zero-padded start number must make exactly 11 digits, the UPC-A data
             // without its check digit. For example, a 6-digit prefix needs a 5-digit start. Text
             // length is checked, so the padding set by txtFormat counts.
-            if (txtData.Text.Length + txtStartNum.Text.Length != 11) {
+            if (txtData.Text.Length + txtStartNum.Text.Length != REnum.DATA_LENGTH_UPCA_WITHOUT_CD) {
                 txtStartNum.Focus();
                 throw new Exception("開始番号の桁数が不正です。");
             }
 
             // The end number is checked too because it can gain a digit: start 99999, step 1,
             // count 2 gives end 100000.
-            if (txtData.Text.Length + txtEndNum.Text.Length != 11) {
+            if (txtData.Text.Length + txtEndNum.Text.Length != REnum.DATA_LENGTH_UPCA_WITHOUT_CD) {
                 txtEndNum.Focus();
                 throw new Exception("終了番号の桁数が不正です。");
             }

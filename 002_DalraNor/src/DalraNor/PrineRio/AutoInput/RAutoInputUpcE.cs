@@ -100,7 +100,7 @@ namespace DalraNor.PrineRio.AutoInput {
 
             // The check digit is shown only for exactly 7 digits. Any other length blanks the
             // label.
-            if (Data.Length == 7) {
+            if (Data.Length == REnum.DATA_LENGTH_UPCE_WITHOUT_CD) {
                 lblCheckDigit.Text = RPrineRio.CalcCheckDigit(REnum.EnumBarcodes.UPC_E, this.CheckDigit, Data);
             }
             else {
@@ -122,7 +122,7 @@ namespace DalraNor.PrineRio.AutoInput {
         public void VerifyInputData() {
 
             // Length is checked before the library call, so a short code gets this message.
-            if (txtData.Text.Length != 7) {
+            if (txtData.Text.Length != REnum.DATA_LENGTH_UPCE_WITHOUT_CD) {
                 txtData.Focus();
                 throw new Exception("桁数が不正です。");
             }

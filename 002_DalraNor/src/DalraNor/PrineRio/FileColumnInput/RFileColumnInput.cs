@@ -82,13 +82,13 @@ namespace DalraNor.PrineRio.FileColumnInput
                 // same kind is kept and cleared; a panel of another kind is disposed and replaced.
                 // Until InputType is first assigned no panel exists, so the properties below
                 // return their defaults.
-                DispContorol();
+                DispControl();
             }
         }
         /// <summary>
         /// 入力コントロールの表示処理
         /// </summary>
-        private void DispContorol()
+        private void DispControl()
         {
             switch (inputType)
             {
@@ -321,7 +321,7 @@ namespace DalraNor.PrineRio.FileColumnInput
             {
                 actCtrl.Visible = false;
                 actCtrl.Dispose();
-                // Cleared so later calls see no panel and DispContorol creates a fresh one.
+                // Cleared so later calls see no panel and DispControl creates a fresh one.
                 actCtrl = null;
             }
         }

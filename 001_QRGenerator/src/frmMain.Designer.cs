@@ -717,7 +717,7 @@ namespace QRGenerator
             // 
             // cmbVer
             // 
-            // Index i other than 0 is sent as version i + 1 (frmMain.5.cs), so the list starts at 2.
+            // Index i other than 0 is sent as version i + 1 (frmMain.ExportQRAndGS1.cs), so the list starts at 2.
             this.cmbVer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbVer.Items.AddRange(new object[] {
             "自動",
@@ -1433,7 +1433,7 @@ namespace QRGenerator
             // 
             // cmbGS1DataBar
             // 
-            // Order of EnumGS1DataBar (frmMain.7.cs); the index is sent as /G.
+            // Order of EnumGS1DataBar (frmMain.Enums.cs); the index is sent as /G.
             this.cmbGS1DataBar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbGS1DataBar.Items.AddRange(new object[] {
             "標準型",
@@ -2477,7 +2477,7 @@ namespace QRGenerator
             // 
             // cmbCheckDigit
             // 
-            // Index i is sent as /G {2, 11, 10}[i] (frmMain.6.cs): MOD10, MOD10_RUNES, MOD11.
+            // Index i is sent as /G {2, 11, 10}[i] (frmMain.ExportJanAndProgress.cs): MOD10, MOD10_RUNES, MOD11.
             this.cmbCheckDigit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCheckDigit.Items.AddRange(new object[] {
             "モジュラス10",

@@ -14,7 +14,7 @@ using System.Text;
 
 namespace Generators
 {
-    /// <summary>A fault, carrying the exit code that names it (frmMain.7.cs EnumErrorQR/GS1/Jan).</summary>
+    /// <summary>A fault, carrying the exit code that names it (frmMain.Enums.cs EnumErrorQR/GS1/Jan).</summary>
     class GenError : Exception
     {
         public readonly int Code;

@@ -8,7 +8,7 @@ namespace Generators
 {
     static class GS1Gen
     {
-        // frmMain.7.cs EnumErrorGS1
+        // frmMain.Enums.cs EnumErrorGS1
         const int ERR_BAR_TYPE = 2000, ERR_GS1_QZ = 2030, ERR_GS1_LENGTH = 2050, ERR_GS1_DATA = 2060, ERR_MODULE_WIDTH = 2070,
             ERR_HEIGHT = 2080, ERR_SEP_HEIGHT = 2090, ERR_2D_HEIGHT = 2100, ERR_BOTTOM_HEIGHT = 2110, ERR_STACK_SEP_HEIGHT = 2120, ERR_SEGMENT = 2130;
         // libzint symbologies in EnumGS1DataBar order (Omnidirectional, Truncated, Stacked, StackedOmnidirectional,

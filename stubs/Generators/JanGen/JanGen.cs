@@ -7,7 +7,7 @@ namespace Generators
 {
     static class JanGen
     {
-        // frmMain.7.cs EnumErrorJan
+        // frmMain.Enums.cs EnumErrorJan
         const int ERR_CD = 2000, ERR_JAN_QZ = 2030, ERR_JAN_LENGTH = 2050, ERR_JAN_DATA = 2060, ERR_MODULE_WIDTH = 2070, ERR_HEIGHT = 2080;
         const int BARCODE_EANX_CHK = 14;
 

@@ -7,7 +7,7 @@ namespace Generators
 {
     static class QRGen
     {
-        // frmMain.7.cs EnumErrorQR
+        // frmMain.Enums.cs EnumErrorQR
         const int ERR_SIZE = 1090, ERR_QR_QUALITY = 2000, ERR_QR_VERSION = 2010, ERR_QR_MODE = 2020, ERR_QR_QZ = 2030,
             ERR_QR_OVERFLLOW = 2040, ERR_QR_LENGTH = 2050, ERR_QR_OUTDATA = 2060;
         const int BARCODE_QRCODE = 58;

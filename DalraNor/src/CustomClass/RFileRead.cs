@@ -146,8 +146,6 @@ namespace CustomClass
         private List<string> ReadText(string filePath, int headerRow, bool header, 
             int startRow, int fieldMax, int readMax, FileReadCallBackDelegate callBackProc)
         {
-            _ = System.Text.Encoding.ASCII;
-
             //Shift-JISなら、↓これでOKです。
             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("shift_jis");
 

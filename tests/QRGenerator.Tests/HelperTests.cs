@@ -72,6 +72,11 @@ public class HelperTests
 			Assert.Equal("", reader.GetData(2, 4, false));
 			Assert.Equal("", reader.GetData(9, 4, false));
 			Assert.Equal(4, reader.GetColumnCount(4));
+
+			// The file type given, on the tab separator a new reader starts with: split at commas.
+			reader.Separator = "\t";
+			reader.FileRead(path, "", 0, false, 1, 0, 0, RFileRead.EnumFileTypes.Csv);
+			Assert.Equal(new[] { "りんご,青森", "3", "甘い" }, reader.GetRowData(1, false));
 		}
 	}
 

@@ -307,7 +307,7 @@ namespace CustomClass
             
             // Cells are joined with DEL (0x7F) instead of tab or comma, so cell text holding those
             // characters stays in one field. This overwrites the shared separator, which stays DEL
-            // for later reads until CheckExtension or the setter changes it.
+            // for later reads until CheckExtension, a CSV read or the setter changes it.
             separator = Convert.ToChar(127).ToString();     //区切り文字をDEL（0x7F）にする
 
             readDataList.Clear();
@@ -867,13 +867,9 @@ namespace CustomClass
             switch (fileType)
             {
                 case EnumFileTypes.Csv:
-                    // The default applies only when the shared separator is empty. Overloads that
-                    // take fileType skip CheckExtension, so a separator left by an earlier read,
-                    // such as DEL, is used as it is.
-                    if (separator == "")
-                    {
-                        separator = ",";
-                    }
+                    // A CSV is split at commas. Overloads that take fileType skip CheckExtension,
+                    // so the tab default or a DEL left by an earlier read is replaced here.
+                    separator = ",";
                     resultData = ReadText(filePath,
                         headerRow, header,
                         startRow, fieldMax, readMax,

@@ -311,6 +311,9 @@ public class ControlTests
 				cell.IsValueVerify = false;
 				cell.DataValue = 1234;
 				Assert.Equal("1234", cell.Value);
+				// A clone keeps an empty cell empty.
+				cell.Value = "";
+				Assert.Equal("", ((RNumTextBoxCell)cell.Clone()).Value);
 			});
 	}
 }

@@ -396,9 +396,9 @@ namespace CustomComponent
             clone.MaxValue = MaxValue;
             clone.MinValue = MinValue;
             clone.NumberFormat = NumberFormat;
-            // DataValue is set last so that ChangeText runs with the clone's range, format and
-            // flags already copied; it clamps and reformats the clone's Value.
-            clone.DataValue = DataValue;
+            // The number is copied without ChangeText, so the clone keeps the content that
+            // base.Clone copied, empty or not a number included.
+            clone.dataValue = dataValue;
 
             return clone;
         }

@@ -311,6 +311,16 @@ public class LabelLayoutTests : IDisposable
 		b.SetMMRectangle(60, 10, 30, 20);
 		using (Form form = Show(paper))
 		{
+			// A right click on an object while none is active selects nothing, and throws nothing
+			// (Mono hands an event's exception to ThreadException).
+			Exception thrown = null;
+			ThreadExceptionEventHandler seen = (s, e) => thrown = e.Exception;
+			Application.ThreadException += seen;
+			X(At(paper, b.Left + 20, b.Top + 20) + " click 3");
+			Application.ThreadException -= seen;
+			Assert.Null(thrown);
+			Assert.Null(paper.ActiveObject);
+
 			// A click selects, a drag moves (by whole millimetres with the grid snap).
 			X(At(paper, a.Left + 20, a.Top + 20) + " click 1");
 			Assert.Same(a, paper.ActiveObject);

@@ -708,8 +708,8 @@ namespace DalraNor.PrineRio.GraphPaper
 				}
 				if (e.Button == MouseButtons.Right)
 				{
-					//表なら選択を残しておく
-					if (this.activeObject.Kind != RObjBase.EnumObjectKind.Table)
+					//表なら選択を残しておく（選択が無ければ何もしない）
+					if (this.activeObject == null || this.activeObject.Kind != RObjBase.EnumObjectKind.Table)
 					{
 						return;
 					}

@@ -168,6 +168,8 @@ public class LabelLayoutTests : IDisposable
 
 		paper.LockedAll = true;
 		Assert.Null(paper.AddObject(RObjBase.EnumObjectKind.Text, false));
+		paper.CopySelectObject();
+		Assert.Single(paper.Objects);
 	}
 
 	[Fact]

@@ -2332,6 +2332,11 @@ namespace DalraNor.PrineRio.GraphPaper
 		/// </summary>
 		public void CopySelectObject()
 		{
+			//プロパティでロックを指定していれば複写出来ない
+			if (this.lockedAll == true)
+			{
+				return;
+			}
 			List<RObjBase> adds = new List<RObjBase>();
 			// コピー
 			foreach (RObjBase obj in this.SelectObjects)

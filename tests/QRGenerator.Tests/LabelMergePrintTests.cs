@@ -155,13 +155,14 @@ public class LabelMergePrintTests : IDisposable
 	}
 
 	// The host's data check: PreviewVerifyBarcodes on its thread; each bad row is shown (the
-	// preview moves to it) and a message box asks whether to go on (answered yes).
-	static List<int> Check(RGraphPaperPanel paper)
+	// preview moves to it) and a message box asks whether to go on (answered yes). With stop, the
+	// host stops the check at the first bad row, before its message box is asked for.
+	static List<int> Check(RGraphPaperPanel paper, bool stop = false)
 	{
 		var shown = new List<int>();
 		bool done = false;
 		int answered = 0;
-		paper.ChangeVerifyPreview += s => shown.Add(paper.PreviewFirstNum);
+		paper.ChangeVerifyPreview += s => { shown.Add(paper.PreviewFirstNum); if (stop) { Thread.Sleep(300); } };
 		paper.CompletedCheckBarcodeThread += s => done = true;
 		using (var form = new Form())
 		using (var yes = new System.Windows.Forms.Timer { Interval = 200 })
@@ -182,6 +183,7 @@ public class LabelMergePrintTests : IDisposable
 			// Until the last message box (the end of the check) is answered.
 			for (DateTime end = DateTime.Now.AddSeconds(60); !(done && answered > shown.Count) && DateTime.Now < end;)
 			{
+				if (stop && shown.Count > 0) { paper.StopVerifyBarcodesThread(); break; }
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
@@ -193,11 +195,17 @@ public class LabelMergePrintTests : IDisposable
 	[Fact]
 	public void DataCheckPassesValidRowsAndReportsABadJanAndAWrongLength()
 	{
-		RGraphPaperPanel paper = Layout();
-		paper.FilePath = Csv(Rows.Concat(new[] {
+		string[][] rows = Rows.Concat(new[] {
 			new[] { "Letters", "49123456789AB", "QR row 4", "04912345678904" },
-			new[] { "Short", "491234", "QR row 5", "04912345678904" } }));
+			new[] { "Short", "491234", "QR row 5", "04912345678904" } }).ToArray();
+		RGraphPaperPanel paper = Layout();
+		paper.FilePath = Csv(rows);
 		Assert.Equal(new[] { 4, 5 }, Check(paper));
+
+		// Stopped at the first bad row, the check ends there.
+		paper = Layout();
+		paper.FilePath = Csv(rows);
+		Assert.Equal(new[] { 4 }, Check(paper, true));
 
 		paper = Layout();
 		paper.FilePath = Csv(Rows);

@@ -3401,10 +3401,10 @@ namespace DalraNor.PrineRio.GraphPaper
 			}
 			this.isCanceledBarcodeCheck = true;
 
-			//終了するまでループさせる
+			//終了するまでループさせる（チェック側のInvokeを処理するためメッセージを回す）
 			do
 			{
-				;
+				Application.DoEvents();
 			} while (checkBarcodeResult.IsCompleted == false);
 		}
 		#endregion 印刷エラーチェック

@@ -1044,13 +1044,19 @@ namespace DalraNor.PrineRio.GraphPaper
 			{
 				if (mode == EnumDispMode.PreviewPaper)
 				{
-					//プレビュー
-					this.DrawPaper(g);
+					//プレビュー（読み込みスレッドが差込データを入れ替える間は待つ）
+					lock (dataList)
+					{
+						this.DrawPaper(g);
+					}
 				}
 				else if (mode == EnumDispMode.PreviewLabel)
 				{
-					//プレビュー
-					this.DrawLabel(g);
+					//プレビュー（読み込みスレッドが差込データを入れ替える間は待つ）
+					lock (dataList)
+					{
+						this.DrawLabel(g);
+					}
 				}
 				else
 				{
